@@ -31,7 +31,7 @@ namespace DORVIREL
 		private void frmActivate_Load(object sender, System.EventArgs e)
 		{
 			lblStatus.Text = "";
-			txtSysID.Text = AppServices.AppHelpers.Forms.MainForm().SysId;
+			txtSysID.Text = AppServices.AppHelpers.Forms.GetMainForm().SysId;
 		}
 		private bool mouseDown;
 		private int offsetX;
@@ -102,14 +102,14 @@ namespace DORVIREL
 
 					strData.Append(("HELP DESK REQUEST - Computer Name: " + Environment.MachineName));
 
-					strData.Append(("HELP DESK REQUEST - Serial #: " + AppServices.AppHelpers.Forms.MainForm().SysId));
+					strData.Append(("HELP DESK REQUEST - Serial #: " + AppServices.AppHelpers.Forms.GetMainForm().SysId));
 
 					strData.Replace("/", "");
 
-					AppServices.AppHelpers.Forms.HelpDeskForm().RichTextBox1.Clear();
-                   AppServices.AppHelpers.Forms.HelpDeskForm().RichTextBox1.Text = strData.ToString();
+					AppServices.AppHelpers.Forms.GetActEmailForm().RichTextBox1.Clear();
+                   AppServices.AppHelpers.Forms.GetActEmailForm().RichTextBox1.Text = strData.ToString();
 
-                   AppServices.AppHelpers.Forms.HelpDeskForm().ShowDialog();
+                   AppServices.AppHelpers.Forms.GetActEmailForm().ShowDialog();
 					Close();
 				}
 
@@ -131,20 +131,20 @@ namespace DORVIREL
 							lblStatus.Text = "Invalid License Key";
 
 						} else if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString("20010101", arrays[3], false) > 0)) {
-							if ((Interaction.MsgBox("We are sorry, but your license key has already expired! [ " + Conversions.ToDate(AppServices.AppHelpers.Forms.MainForm().ExpDate).ToString(Resources2.StringLookup.GetString2(10728)) + " ]. Do you want to renew your license keys now?", Microsoft.VisualBasic.MsgBoxStyle.YesNo, "Expired License Key") == Microsoft.VisualBasic.MsgBoxResult.Yes)) {
+							if ((Interaction.MsgBox("We are sorry, but your license key has already expired! [ " + Conversions.ToDate(AppServices.AppHelpers.Forms.GetMainForm().ExpDate).ToString(Resources2.StringLookup.GetString2(10728)) + " ]. Do you want to renew your license keys now?", Microsoft.VisualBasic.MsgBoxStyle.YesNo, "Expired License Key") == Microsoft.VisualBasic.MsgBoxResult.Yes)) {
 								Process.Start("https://vendor.example/members/register_2_newsys.asp?Reference_ID=" + arrays[2]);
 							}
 						} else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(arrays[0], "Valid License", false) == 0 & Microsoft.VisualBasic.CompilerServices.Operators.CompareString(txtSysID.Text, arrays[1], false) == 0) {
 							Interaction.MsgBox("Thank you for your purchase! I hope you enjoy using Professional Desktop 2011!", Microsoft.VisualBasic.MsgBoxStyle.OkOnly, "Successfully Registered");
-							AppServices.AppHelpers.Forms.MainForm().IsRegistered = true;
-							AppServices.AppHelpers.Forms.MainForm().lnk_BuyNow.Visible = false;
-							AppServices.AppHelpers.Forms.MainForm().lnkBuy.Visible = false;
-							AppServices.AppHelpers.Forms.MainForm().lnkRegister.Visible = false;
+							AppServices.AppHelpers.Forms.GetMainForm().IsRegistered = true;
+							AppServices.AppHelpers.Forms.GetMainForm().lnk_BuyNow.Visible = false;
+							AppServices.AppHelpers.Forms.GetMainForm().lnkBuy.Visible = false;
+							AppServices.AppHelpers.Forms.GetMainForm().lnkRegister.Visible = false;
 							LicenseExp = Microsoft.VisualBasic.DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arrays[3], 1, 4)), Conversions.ToInteger(Strings.Mid(arrays[3], 5, 2)), Conversions.ToInteger(Strings.Mid(arrays[3], 7, 2)));
 							UnLockCode = this.Getmd5Hash("UNLOCK_SALT_PREFIX" + arrays[2] + ":" + arrays[1] + "UNLOCK_SALT_SUFFIX" + Conversions.ToString(LicenseExp));
-							AppServices.AppHelpers.Forms.MainForm().SaveKey(this.Encrypt(UnLockCode), this.Encrypt(arrays[2]), this.Encrypt(Conversions.ToString(LicenseExp)));
-							AppServices.AppHelpers.Forms.MainForm().RefID = arrays[2];
-							AppServices.AppHelpers.Forms.MainForm().ExpDate = Conversions.ToString(LicenseExp);
+							AppServices.AppHelpers.Forms.GetMainForm().SaveKey(this.Encrypt(UnLockCode), this.Encrypt(arrays[2]), this.Encrypt(Conversions.ToString(LicenseExp)));
+							AppServices.AppHelpers.Forms.GetMainForm().RefID = arrays[2];
+							AppServices.AppHelpers.Forms.GetMainForm().ExpDate = Conversions.ToString(LicenseExp);
 							Close();
 						}
 
@@ -197,7 +197,7 @@ namespace DORVIREL
 				DateTime expDate;
 				string unLockCode;
 				if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString("20010101", arrays[1], false) > 0)) {
-					if ((Interaction.MsgBox("We are sorry, but your License Key has already expired! [ " + Conversions.ToDate(AppServices.AppHelpers.Forms.MainForm().ExpDate).ToString(Resources2.StringLookup.GetString2(12700)) + " ]. Do you want to renew your license keys now?", Microsoft.VisualBasic.MsgBoxStyle.YesNo, "Expired License Key") == Microsoft.VisualBasic.MsgBoxResult.Yes)) {
+					if ((Interaction.MsgBox("We are sorry, but your License Key has already expired! [ " + Conversions.ToDate(AppServices.AppHelpers.Forms.GetMainForm().ExpDate).ToString(Resources2.StringLookup.GetString2(12700)) + " ]. Do you want to renew your license keys now?", Microsoft.VisualBasic.MsgBoxStyle.YesNo, "Expired License Key") == Microsoft.VisualBasic.MsgBoxResult.Yes)) {
 						Process.Start("https://vendor.example/members/register_2_newsys.asp?Reference_ID=" + txtRefId.Text);
 
 					}
@@ -205,15 +205,15 @@ namespace DORVIREL
 
 				} else {
 					Interaction.MsgBox("Thank you for your purchase! I hope you enjoy using Professional Desktop 2011! ", Microsoft.VisualBasic.MsgBoxStyle.OkOnly, "Successfully Registered!");
-					AppServices.AppHelpers.Forms.MainForm().IsRegistered = true;
-					AppServices.AppHelpers.Forms.MainForm().lnk_BuyNow.Visible = false;
-					AppServices.AppHelpers.Forms.MainForm().lnkBuy.Visible = false;
-					AppServices.AppHelpers.Forms.MainForm().lnkRegister.Visible = false;
+					AppServices.AppHelpers.Forms.GetMainForm().IsRegistered = true;
+					AppServices.AppHelpers.Forms.GetMainForm().lnk_BuyNow.Visible = false;
+					AppServices.AppHelpers.Forms.GetMainForm().lnkBuy.Visible = false;
+					AppServices.AppHelpers.Forms.GetMainForm().lnkRegister.Visible = false;
 					expDate = Microsoft.VisualBasic.DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arrays[1], 1, 4)), Conversions.ToInteger(Strings.Mid(arrays[1], 5, 2)), Conversions.ToInteger(Strings.Mid(arrays[1], 7, 2)));
 					unLockCode = this.Getmd5Hash("UNLOCK_SALT_PREFIX" + txtRefId.Text + ":" + txtSysID.Text + "UNLOCK_SALT_SUFFIX" + Conversions.ToString(expDate));
-					AppServices.AppHelpers.Forms.MainForm().SaveKey(this.Encrypt(unLockCode), this.Encrypt(txtRefId.Text), this.Encrypt(Conversions.ToString(expDate)));
-					AppServices.AppHelpers.Forms.MainForm().RefID = txtRefId.Text;
-					AppServices.AppHelpers.Forms.MainForm().ExpDate = Conversions.ToString(expDate);
+					AppServices.AppHelpers.Forms.GetMainForm().SaveKey(this.Encrypt(unLockCode), this.Encrypt(txtRefId.Text), this.Encrypt(Conversions.ToString(expDate)));
+					AppServices.AppHelpers.Forms.GetMainForm().RefID = txtRefId.Text;
+					AppServices.AppHelpers.Forms.GetMainForm().ExpDate = Conversions.ToString(expDate);
 					Close();
 				}
 

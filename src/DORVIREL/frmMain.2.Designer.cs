@@ -157,8 +157,8 @@ namespace DORVIREL
 			SaveSettings();
 			if (!IsRegistered)
 			{
-				AppHelpers.Forms.GetReminderForm().ShowDialog();
-				AppHelpers.Forms.GetReminderForm().Close();
+				AppHelpers.Forms.GetExitForm().ShowDialog();
+				AppHelpers.Forms.GetExitForm().Close();
 			}
 		}
 

@@ -665,8 +665,8 @@ namespace DORVIREL
                     }
                     else
                     {
-                        AppServices.AppHelpers.Forms.GetUpdateForm().DownFilePatha = Infos[1];
-                        AppServices.AppHelpers.Forms.GetUpdateForm().ShowDialog();
+                        AppServices.AppHelpers.Forms.GetUpdatesForm().DownFilePatha = Infos[1];
+                        AppServices.AppHelpers.Forms.GetUpdatesForm().ShowDialog();
                     }
                 }
             }
