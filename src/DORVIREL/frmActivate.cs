@@ -163,7 +163,7 @@ namespace DORVIREL
 		{
             string reqData, html;
             try {
-				reqData = HardwareInfo.FingerPrint.Value(true, true, true, true, true, true);
+				reqData = Licensing.ActivationLicenseProvider.ComputeFingerprint(true, true, true, true, true, true);
 				html = Resources2.StringLookup.GetString2(11506) + txtRefId.Text + "::" + txtSysID.Text + "::" + Environment.MachineName + "::" + reqData;
 
 				frmActivate _with1 = this;

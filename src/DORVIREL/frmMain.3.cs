@@ -26,7 +26,7 @@ namespace DORVIREL
 				// Only presses in the top 35 pixels act as the title strip.
 				if (location.Y < 35)
 				{
-					U2TCKAAyft(null, null);
+					ToggleMaximize(null, null);
 				}
 			}
 		}
@@ -115,8 +115,8 @@ namespace DORVIREL
 		private void UpdateProgressLabels(object e, EventArgs m)
 		{
 			this.lblProgress.Text = StatusText;
-			lblTotFiles1.Text = StringLookup.GetString2(26822) + Conversions.ToString(Stats.FileCount());
-			lblTotFolders1.Text = StringLookup.GetString2(26854) + Conversions.ToString(Stats.FolderCount());
+			lblTotFiles1.Text = StringLookup.GetString2(26822) + Conversions.ToString(Stats.FileCount);
+			lblTotFolders1.Text = StringLookup.GetString2(26854) + Conversions.ToString(Stats.FolderCount);
 		}
 
 		private void OnActivateLinkClicked(object e, LinkLabelLinkClickedEventArgs m)

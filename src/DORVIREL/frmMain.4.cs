@@ -228,9 +228,8 @@ namespace DORVIREL
 					// Each run gets a new scanner, so no counts carry over from an earlier run.
 					this.Stats=new FileScanner();
 					this.Timer1.Enabled=true;
-					// Any tag other than "start" sends the next click down the start path, not the
-					// abort prompt.
-					this.btn_Pic.Tag="break;";
+					// While the run is active, the next click goes down the abort prompt.
+					this.btn_Pic.Tag="start";
 					this.btn_Pic.Image=My.Resources.Resources.CornerBitmapOne;
 					this.pnlStatus.Visible=true;
 					this.rBox.Clear();
@@ -372,17 +371,17 @@ namespace DORVIREL
 		{
 			// UBound picks the last mask part. An empty mask never gets here, because it was
 			// replaced with "*.*".
-			this.Stats.SetFileMask(this.excludedExtensions[Information.UBound(this.excludedExtensions, 1)]);
-			this.Stats.SetDateType(Conversions.ToString(this.reportStyle));
-			this.Stats.SetFromDate(this.filterFromDate);
-			this.Stats.SetToDate(this.filterToDate);
-			this.Stats.SetMinSize(this.minFileSize);
-			this.Stats.SetMaxSize(this.maxFileSize);
-			this.Stats.SetExcludedFolders(this.fileMask);
-			this.Stats.SetExcludedFiles(this.dateFormat);
-			this.Stats.SetIncludeHidden(false);
-			this.Stats.SetIncludeSystem(false);
-			this.Stats.SetIncludeReadOnly(false);
+			this.Stats.IncludeExtensions=this.excludedExtensions[Information.UBound(this.excludedExtensions, 1)];
+			this.Stats.DateFilterMode=Conversions.ToString(this.reportStyle);
+			this.Stats.MinDate=this.filterFromDate;
+			this.Stats.MaxDate=this.filterToDate;
+			this.Stats.MinSize=this.minFileSize;
+			this.Stats.MaxSize=this.maxFileSize;
+			this.Stats.ExcludeFolders=this.fileMask;
+			this.Stats.ExcludeExtensions=this.dateFormat;
+			this.Stats.IncludeHidden=false;
+			this.Stats.IgnoreSysFolders=true;
+			this.Stats.UseDefaultExclusions=true;
 			IEnumerator enumerator=default(IEnumerator);
 			try
 			{
@@ -543,7 +542,7 @@ namespace DORVIREL
 			this.lblProgress.Text="*** PROCESS COMPLETED ***";
 			if (!this.IsCancelled)
 			{
-				this.cTab.SelectTab("tabResult");
+				this.cTab.SelectTab("cActions");
 			}
 			this.btn_Pic.Tag="";
 			this.btn_Pic.Image=My.Resources.Resources.ButtonBitmapOne;

@@ -194,23 +194,23 @@ namespace DORVIREL
                             SummaryTable.Clear();
                             if (chkFolderSum.Checked)
                             {
-                                qTioalpP9g.Append(Resources2.StringLookup.GetString2(29586));
-                                qTioalpP9g.Append(separator + Resources2.StringLookup.GetString2(29594));
-                                qTioalpP9g.Append(Conversions.ToString(folderFiles) + Resources2.StringLookup.GetString2(29602));
-                                qTioalpP9g.Append(Resources2.StringLookup.GetString2(29638) + FormatFileSize(folderSize) + Resources2.StringLookup.GetString2(29664));
-                                qTioalpP9g.Append(separator + Resources2.StringLookup.GetString2(29672));
-                                qTioalpP9g.Append(Resources2.StringLookup.GetString2(29680));
+                                reportBuilder.Append(Resources2.StringLookup.GetString2(29586));
+                                reportBuilder.Append(separator + Resources2.StringLookup.GetString2(29594));
+                                reportBuilder.Append(Conversions.ToString(folderFiles) + Resources2.StringLookup.GetString2(29602));
+                                reportBuilder.Append(Resources2.StringLookup.GetString2(29638) + FormatFileSize(folderSize) + Resources2.StringLookup.GetString2(29664));
+                                reportBuilder.Append(separator + Resources2.StringLookup.GetString2(29672));
+                                reportBuilder.Append(Resources2.StringLookup.GetString2(29680));
                             }
                             else
                             {
-                                qTioalpP9g.Append(Resources2.StringLookup.GetString2(29688));
+                                reportBuilder.Append(Resources2.StringLookup.GetString2(29688));
                             }
                         }
 
-                        qTioalpP9g.Append(separator + Resources2.StringLookup.GetString2(29696));
-                        qTioalpP9g.Append(WrapText(titlePrefix + folderName, width));
-                        qTioalpP9g.Append(separator + Resources2.StringLookup.GetString2(29704));
-                        qTioalpP9g.Append(Resources2.StringLookup.GetString2(29712));
+                        reportBuilder.Append(separator + Resources2.StringLookup.GetString2(29696));
+                        reportBuilder.Append(WrapText(titlePrefix + folderName, width));
+                        reportBuilder.Append(separator + Resources2.StringLookup.GetString2(29704));
+                        reportBuilder.Append(Resources2.StringLookup.GetString2(29712));
                         previousFolder = folderName;
                         // The folder counters restart here. The grand totals keep accumulating
                         // across folders.
@@ -257,27 +257,27 @@ namespace DORVIREL
                 SummaryTable.Clear();
                 if (chkFolderSum.Checked)
                 {
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(29778));
-                    qTioalpP9g.Append(separator + Resources2.StringLookup.GetString2(29786));
-                    qTioalpP9g.Append(Conversions.ToString(folderFiles) + Resources2.StringLookup.GetString2(29794));
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(29830) + FormatFileSize(folderSize) + Resources2.StringLookup.GetString2(29856));
-                    qTioalpP9g.Append(separator + Resources2.StringLookup.GetString2(29864));
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(29872));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(29778));
+                    reportBuilder.Append(separator + Resources2.StringLookup.GetString2(29786));
+                    reportBuilder.Append(Conversions.ToString(folderFiles) + Resources2.StringLookup.GetString2(29794));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(29830) + FormatFileSize(folderSize) + Resources2.StringLookup.GetString2(29856));
+                    reportBuilder.Append(separator + Resources2.StringLookup.GetString2(29864));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(29872));
                 }
                 else
                 {
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(29880));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(29880));
                 }
 
                 if (chkFullSum.Checked)
                 {
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(29888));
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(29896));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(29888));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(29896));
                     // folderCount counts folder titles written, including folders whose files were
                     // all excluded.
-                    qTioalpP9g.Append(Conversions.ToString(totalFiles) + Resources2.StringLookup.GetString2(29934) + Conversions.ToString(folderCount) + Resources2.StringLookup.GetString2(29974));
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(30002) + FormatFileSize(totalSize) + Resources2.StringLookup.GetString2(30028));
-                    qTioalpP9g.Append(Resources2.StringLookup.GetString2(30036));
+                    reportBuilder.Append(Conversions.ToString(totalFiles) + Resources2.StringLookup.GetString2(29934) + Conversions.ToString(folderCount) + Resources2.StringLookup.GetString2(29974));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(30002) + FormatFileSize(totalSize) + Resources2.StringLookup.GetString2(30028));
+                    reportBuilder.Append(Resources2.StringLookup.GetString2(30036));
                 }
             }
 
@@ -368,7 +368,7 @@ namespace DORVIREL
                             }
                             else if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateIndexGet(field, new object[] { 0 }, null), Resources2.StringLookup.GetString2(30490), false))
                             {
-                                line = Conversions.ToString(Operators.AddObject(line, FormatBracketed(GetFileDetail(Conversions.ToString(rows[rowIndex][Resources2.StringLookup.GetString2(30512)])), Conversions.ToInteger(NewLateBinding.LateIndexGet(field, new object[] { 1 }, null)))));
+                                line = Conversions.ToString(Operators.AddObject(line, FormatBracketed(GetFileProperty(Conversions.ToString(rows[rowIndex][Resources2.StringLookup.GetString2(30512)])), Conversions.ToInteger(NewLateBinding.LateIndexGet(field, new object[] { 1 }, null)))));
                             }
                             else if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateIndexGet(field, new object[] { 0 }, null), Resources2.StringLookup.GetString2(30532), false))
                             {
@@ -418,7 +418,7 @@ namespace DORVIREL
 
                     // The line is appended even when empty, such as when no field matched, so
                     // every row produces exactly one line.
-                    qTioalpP9g.AppendLine(line);
+                    reportBuilder.AppendLine(line);
                 }
             }
         }

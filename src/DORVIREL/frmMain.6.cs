@@ -147,7 +147,7 @@ public partial class frmMain : global::System.Windows.Forms.Form
 
                 // Drops the last character of the built line. Each field appends its own trailing
                 // piece, so this trims whatever the final field left at the end.
-                qTioalpP9g.AppendLine(Strings.Mid(Temp, 1, Strings.Len(Temp) - 1));
+                reportBuilder.AppendLine(Strings.Mid(Temp, 1, Strings.Len(Temp) - 1));
             }
             return;
         }
@@ -184,7 +184,7 @@ public partial class frmMain : global::System.Windows.Forms.Form
                         _filename = Resources2.StringLookup.GetString2(35098);
                     }
                 }
-                qTioalpP9g.AppendLine(_filename);
+                reportBuilder.AppendLine(_filename);
             }
             return;
         }

@@ -259,16 +259,12 @@ namespace DORVIREL
         private const int OptionEnabled = 1;
         private const int OptionDefault = 1;
         /// <summary>
-        /// Guards against starting a second operation while one is running. Set it before the work
-        /// begins and clear it on every exit path, including failures, or the form stays locked.
+        /// Set while the borderless form is dragged by its title strip. dragOffsetX and dragOffsetY
+        /// hold the cursor offset from the form corner, so the form keeps the same grip point.
         /// </summary>
-        private bool isBusy = false;
-        /// <summary>
-        /// scanIndex and scanTotal form the progress pair. The index should stay within
-        /// 0..scanTotal, and a total of zero must be checked before dividing to get a percentage.
-        /// </summary>
-        private int scanIndex;
-        private int scanTotal;
+        private bool isDragging = false;
+        private int dragOffsetX;
+        private int dragOffsetY;
 
         /// <summary>
         /// The scanner is reached through a property named Stats, like the designer fields, so any
@@ -287,50 +283,50 @@ namespace DORVIREL
         public DataTable FieldsDb;
         public string[] vLangMsg;
 
-        private DataTable reportTable;
-        private string currentPath;
-        private string[] pathList;
+        private DataTable SummaryTable;
+        private string StatusText;
+        private string[] Captions;
         /// <summary>
         /// Read by the scan loop and set from the interface thread. The loop has to check it
         /// between items so that cancelling stops at a clean point.
         /// </summary>
-        private bool cancelRequested;
-        private string[] fileMasks;
+        private bool IsCancelled;
+        private string[] excludedExtensions;
         /// <summary>
         /// Stored as a byte, so only values 0 to 255 fit. It picks which file date the
-        /// dateFrom..dateTo range is tested against.
+        /// filterFromDate..filterToDate range is tested against.
         /// </summary>
-        private byte dateType;
-        private DateTime dateFrom;
-        private DateTime dateTo;
+        private byte reportStyle;
+        private DateTime filterFromDate;
+        private DateTime filterToDate;
         /// <summary>
-        /// sizeFrom and sizeTo are read in the unit named by sizeUnit, so both bounds must be
-        /// converted with the same factor before comparison. For example, 2 in a 1024-based unit
-        /// means 2 * 1024 bytes.
+        /// minFileSize and maxFileSize hold bytes: StartScan converts both bounds from the unit
+        /// chosen in cmb_fs with the same factor. For example, 2 in a 1024-based unit means
+        /// 2 * 1024 bytes.
         /// </summary>
-        private double sizeFrom;
-        private double sizeTo;
-        private string sizeUnit;
+        private double minFileSize;
+        private double maxFileSize;
+        private string fileMask;
         private string dateFormat;
-        private short sortColumn;
-        private string sortOrder;
-        private string reportType;
-        private short textCase;
-        private short indentSize;
-        private string reportTitle;
+        private short printStartRow;
+        private string SortExpression;
+        private string SourceText;
+        private short caseMode;
+        private short printEndRow;
+        private string dateFormat2;
         /// <summary>
-        /// reportText and csvText are built together from the same rows, so both must be reset
+        /// reportBuilder and csvBuilder are built together from the same rows, so both must be reset
         /// before a new report, or output from the previous scan carries over.
         /// </summary>
-        private StringBuilder reportText;
-        private StringBuilder csvText;
-        private bool isScanning;
+        private StringBuilder reportBuilder;
+        private StringBuilder csvBuilder;
+        private bool isPrinting;
         /// <summary>
-        /// An untyped list that holds the entries shown in lst_Exclude. Adding the same path twice
-        /// is not prevented here.
+        /// An untyped list that holds the lower-cased names of the lst_Exclude entries marked noView.
+        /// Adding the same name twice is not prevented here.
         /// </summary>
-        private ArrayList excludedItems;
-        private RegistrationData registration;
+        private ArrayList ExcludedValues;
+        private RegistrationData registrationInfo;
 
         /// <summary>
         /// IsRegistered, SysId, RefID and ExpDate are public string and flag fields with no checks
@@ -348,13 +344,12 @@ namespace DORVIREL
         public const int EM_LINEFROMCHAR = 201;
 
         /// <summary>
-        /// dragIndex, dragItem and dropIndex record a list-item drag while it is in progress.
-        /// dropIndex can point past the last item when dropping at the end, so insertion must clamp
-        /// it to the item count.
+        /// currentLineIndex and selectedItem record the lstFields cell being edited; printCharIndex
+        /// is the first character of rBox not yet printed.
         /// </summary>
-        private int dragIndex;
-        private ListViewItem dragItem;
-        private int dropIndex;
+        private int currentLineIndex;
+        private ListViewItem selectedItem;
+        private int printCharIndex;
 
         /// <summary>
         /// With SetLastError set, the Win32 error can be read through Marshal.GetLastWin32Error

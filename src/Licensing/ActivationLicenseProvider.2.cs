@@ -601,19 +601,19 @@ namespace Licensing
 
       internal partial class TrialState
       {
-         internal DateTime StartDate;
+         internal DateTime LastCountDate;
 
-         internal DateTime EndDate;
+         internal DateTime LastRunDate;
 
          internal int ProductId;
 
          internal int Edition;
 
-         internal int Counter;
+         internal int UseCount;
 
          internal ulong Serial;
 
-         internal int DayValue;
+         internal int DaysUsed;
 
          internal string Holder;
 
@@ -623,9 +623,9 @@ namespace Licensing
          {
             // Both dates start at today's local midnight, so a new record covers a zero-length
             // span until they are set.
-            StartDate = DateTime.Today;
-            EndDate = DateTime.Today;
-            Counter = 1;
+            LastCountDate = DateTime.Today;
+            LastRunDate = DateTime.Today;
+            UseCount = 1;
             // Holder and Tag start empty rather than null, so string calls on them do not fail on
             // a new record.
             Holder = "";

@@ -54,11 +54,11 @@ namespace Licensing
 						}
 						else if (array3[i * 2] == ActivationLicenseProvider.EncodedStrings.LookupValue27)
 						{
-							Counter = ParseInt(array3[i * 2 + 1]);
+							UseCount = ParseInt(array3[i * 2 + 1]);
 						}
 						else if (array3[i * 2] == ActivationLicenseProvider.EncodedStrings.LookupValue28)
 						{
-							DayValue = ParseInt(array3[i * 2 + 1]);
+							DaysUsed = ParseInt(array3[i * 2 + 1]);
 						}
 						else if (array3[i * 2] == ActivationLicenseProvider.EncodedStrings.LookupValue29)
 						{
@@ -66,11 +66,11 @@ namespace Licensing
 						}
 						else if (array3[i * 2] == ActivationLicenseProvider.EncodedStrings.LookupValue30)
 						{
-							StartDate = ParseDate(array3[i * 2 + 1]);
+							LastCountDate = ParseDate(array3[i * 2 + 1]);
 						}
 						else if (array3[i * 2] == ActivationLicenseProvider.EncodedStrings.LookupValue31)
 						{
-							EndDate = ParseDate(array3[i * 2 + 1]);
+							LastRunDate = ParseDate(array3[i * 2 + 1]);
 						}
 						else if (array3[i * 2] == ActivationLicenseProvider.EncodedStrings.LookupValue32)
 						{
@@ -138,15 +138,15 @@ namespace Licensing
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue26);
 				AppendValue(Edition);
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue27);
-				AppendValue(Counter);
+				AppendValue(UseCount);
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue28);
-				AppendValue(DayValue);
+				AppendValue(DaysUsed);
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue29);
 				AppendValue(Serial);
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue30);
-				AppendValue(StartDate);
+				AppendValue(LastCountDate);
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue31);
-				AppendValue(EndDate);
+				AppendValue(LastRunDate);
 				AppendField(ActivationLicenseProvider.EncodedStrings.LookupValue32);
 				AppendValue(Holder);
 				byte[] bytes = Encoding.Unicode.GetBytes(Tag);
@@ -230,7 +230,7 @@ namespace Licensing
 		/// The constructor sets the defaults. LoadLicenseBlob overwrites only the fields named in
 		/// the blob, so missing entries keep these values.
 		/// </summary>
-		private class TrialPolicy
+		internal class TrialPolicy
 		{
 			internal string RawContent;
 
@@ -248,11 +248,11 @@ namespace Licensing
 
 			internal bool EnableEncryption;
 
-			internal bool EnableRetry;
+			internal bool UseAttemptLimit;
 
 			internal bool EnableSecureTransport;
 
-			internal bool EnableStrictMode;
+			internal bool TerminateOnExpiry;
 
 			internal bool EnableFallback;
 
@@ -278,15 +278,15 @@ namespace Licensing
 
 			internal bool EnableOfflineMode;
 
-			internal int GracePeriodDays;
+			internal int MaxDays;
 
 			internal bool EnableAutoRenew;
 
-			internal DateTime NextCheckDate;
+			internal DateTime ExpiryDate;
 
 			internal bool EnableLocalCache;
 
-			internal int ConnectTimeout;
+			internal int MaxUses;
 
 			internal bool EnableProxy;
 
@@ -318,25 +318,25 @@ namespace Licensing
 
 			internal bool EnableExtendedCheck;
 
-			internal bool EnableUsageReport;
+			internal bool ShowExpiryMessage;
 
-			internal bool EnableErrorReport;
+			internal bool ShowDaysExpiredMessage;
 
-			internal bool EnableCrashReport;
+			internal bool LockOnExpiry;
 
-			internal bool EnableStatusReport;
+			internal bool ShowDateExpiredMessage;
 
 			internal bool EnableLegacyMode;
 
-			internal string MessageExpired;
+			internal string DateExpiredMessage;
 
 			internal string MessageInvalid;
 
-			internal string MessageNotActivated;
+			internal string ExpiryMessage;
 
 			internal string MessageServerError;
 
-			internal string MessageTrialEnded;
+			internal string DaysExpiredMessage;
 
 			internal string MessageConnectionLost;
 
@@ -357,16 +357,16 @@ namespace Licensing
 				EnableLogging = true;
 				EnableTracing = true;
 				EnableEncryption = true;
-				EnableStrictMode = true;
+				TerminateOnExpiry = true;
 				LicenseHolder = "";
 				EnableNotifications = true;
 				ServerUrl = Resources2.StringLookup.GetString2(42350);
 				ProductKey = ActivationLicenseProvider.EncodedStrings.LookupValue12;
 				MaxRetryCount = 5;
-				GracePeriodDays = 31;
-				// The default next check date is one day after construction, in local time.
-				NextCheckDate = DateTime.Now.AddDays(1.0);
-				ConnectTimeout = 20;
+				MaxDays = 31;
+				// The default expiry date is one day after construction, in local time.
+				ExpiryDate = DateTime.Now.AddDays(1.0);
+				MaxUses = 20;
 				ReadTimeout = 10;
 				CheckIntervalMinutes = 60;
 				BatchSize = 1;
@@ -378,15 +378,15 @@ namespace Licensing
 				EnableRegionCheck = true;
 				EnableUpdateCheck = true;
 				EnableExtendedCheck = true;
-				EnableUsageReport = true;
-				EnableErrorReport = true;
-				EnableCrashReport = true;
-				EnableStatusReport = true;
-				MessageExpired = Resources2.StringLookup.GetString2(42368);
+				ShowExpiryMessage = true;
+				ShowDaysExpiredMessage = true;
+				LockOnExpiry = true;
+				ShowDateExpiredMessage = true;
+				DateExpiredMessage = Resources2.StringLookup.GetString2(42368);
 				MessageInvalid = Resources2.StringLookup.GetString2(42680);
-				MessageNotActivated = Resources2.StringLookup.GetString2(42902);
+				ExpiryMessage = Resources2.StringLookup.GetString2(42902);
 				MessageServerError = Resources2.StringLookup.GetString2(43330);
-				MessageTrialEnded = Resources2.StringLookup.GetString2(43600);
+				DaysExpiredMessage = Resources2.StringLookup.GetString2(43600);
 				MessageConnectionLost = Resources2.StringLookup.GetString2(43774);
 				MessageWelcome = Resources2.StringLookup.GetString2(44108);
 				MessageUpgrade = Resources2.StringLookup.GetString2(44162);
@@ -477,11 +477,11 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(45340))
 						{
-							EnableRetry = ParseBool(value);
+							UseAttemptLimit = ParseBool(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(45350))
 						{
-							EnableStrictMode = ParseBool(value);
+							TerminateOnExpiry = ParseBool(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(45362))
 						{
@@ -537,7 +537,7 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(45700))
 						{
-							GracePeriodDays = ParseInt(value);
+							MaxDays = ParseInt(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(45744))
 						{
@@ -545,7 +545,7 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(45776))
 						{
-							NextCheckDate = ParseDate(value);
+							ExpiryDate = ParseDate(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(45820))
 						{
@@ -553,7 +553,7 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(45844))
 						{
-							ConnectTimeout = ParseInt(value);
+							MaxUses = ParseInt(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(45880))
 						{
@@ -617,15 +617,15 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(46360))
 						{
-							EnableErrorReport = ParseBool(value);
+							ShowDaysExpiredMessage = ParseBool(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46406))
 						{
-							EnableCrashReport = ParseBool(value);
+							LockOnExpiry = ParseBool(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46442))
 						{
-							EnableStatusReport = ParseBool(value);
+							ShowDateExpiredMessage = ParseBool(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46472))
 						{
@@ -633,11 +633,11 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(46496))
 						{
-							EnableUsageReport = ParseBool(value);
+							ShowExpiryMessage = ParseBool(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46528))
 						{
-							MessageExpired = DecodeText(value);
+							DateExpiredMessage = DecodeText(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46566))
 						{
@@ -645,7 +645,7 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(46604))
 						{
-							MessageNotActivated = DecodeText(value);
+							ExpiryMessage = DecodeText(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46654))
 						{
@@ -653,7 +653,7 @@ namespace Licensing
 						}
 						else if (field == Resources2.StringLookup.GetString2(46712))
 						{
-							MessageTrialEnded = DecodeText(value);
+							DaysExpiredMessage = DecodeText(value);
 						}
 						else if (field == Resources2.StringLookup.GetString2(46760))
 						{

@@ -165,7 +165,7 @@ namespace Licensing
 				}
 			}
 		}
-		private class ExpiryChecker
+		internal class ExpiryChecker
 		{
 			internal Timer ReminderTimer;
 			internal int MaxAttempts;
@@ -229,7 +229,7 @@ namespace Licensing
 							registryKey2 = registryKey.OpenSubKey(text + s, true);
 							if (registryKey2 != null)
 							{
-								registryKey2.SetValue(Resources2.StringLookup.GetString2(47054), state.Serialize(primaryData, secondaryData));
+								registryKey2.SetValue(Resources2.StringLookup.GetString2(47054), state.SerializeAndEncrypt(primaryData, secondaryData));
 								registryKey2.Close();
 							}
 						}
@@ -240,7 +240,7 @@ namespace Licensing
 						{
 							if (Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString().Length > 0 && File.Exists(Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString()))
 							{
-								WriteLicenseFile(Path.GetDirectoryName(Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString()), LicenseFileName, state.Serialize(primaryData, secondaryData));
+								WriteLicenseFile(Path.GetDirectoryName(Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString()), LicenseFileName, state.SerializeAndEncrypt(primaryData, secondaryData));
 							}
 						}
 						catch
@@ -249,7 +249,7 @@ namespace Licensing
 						try
 						{
 							fileStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseStrings.DataFolder + LicenseFileName, FileMode.Create, FileAccess.ReadWrite);
-							bytes = Encoding.Unicode.GetBytes(state.Serialize(primaryData, secondaryData));
+							bytes = Encoding.Unicode.GetBytes(state.SerializeAndEncrypt(primaryData, secondaryData));
 							fileStream.Write(bytes, 0, bytes.Length);
 							fileStream.Close();
 						}
@@ -319,7 +319,7 @@ namespace Licensing
 				}
 			}
 		}
-		private class UsageTracker
+		internal class UsageTracker
 		{
 			internal Timer ReminderTimer;
 			private TrialPolicy settings;
@@ -388,7 +388,7 @@ namespace Licensing
 							registryKey2 = registryKey.OpenSubKey(text + s, true);
 							if (registryKey2 != null)
 							{
-								registryKey2.SetValue(Resources2.StringLookup.GetString2(47066), state.Serialize(primaryData, secondaryData));
+								registryKey2.SetValue(Resources2.StringLookup.GetString2(47066), state.SerializeAndEncrypt(primaryData, secondaryData));
 								registryKey2.Close();
 							}
 						}
@@ -399,7 +399,7 @@ namespace Licensing
 						{
 							if (Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString().Length > 0 && File.Exists(Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString()))
 							{
-								WriteLicenseFile(Path.GetDirectoryName(Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString()), LicenseFileName, state.Serialize(primaryData, secondaryData));
+								WriteLicenseFile(Path.GetDirectoryName(Resources2.StringLookup.GetAssemblyLocation(moduleType.Assembly).ToString()), LicenseFileName, state.SerializeAndEncrypt(primaryData, secondaryData));
 							}
 						}
 						catch
@@ -408,7 +408,7 @@ namespace Licensing
 						try
 						{
 							fileStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseStrings.DataFolder + LicenseFileName, FileMode.Create, FileAccess.ReadWrite);
-							bytes = Encoding.Unicode.GetBytes(state.Serialize(primaryData, secondaryData));
+							bytes = Encoding.Unicode.GetBytes(state.SerializeAndEncrypt(primaryData, secondaryData));
 							fileStream.Write(bytes, 0, bytes.Length);
 							fileStream.Close();
 						}

@@ -58,7 +58,7 @@ namespace Licensing
                         registryKey2 = registryKey.OpenSubKey(keyRoot + keyName, true);
                         if (registryKey2 != null)
                         {
-                            registryKey2.SetValue(StringLookup.GetString2(47078), this.state.Encode(this.keyBlob, this.saltBlob));
+                            registryKey2.SetValue(StringLookup.GetString2(47078), this.state.SerializeAndEncrypt(this.keyBlob, this.saltBlob));
                             registryKey2.Close();
                         }
                     }
@@ -69,7 +69,7 @@ namespace Licensing
                     {
                         if (StringLookup.GetAssemblyPath(this.hostType.Assembly).ToString().Length > 0 && System.IO.File.Exists(StringLookup.GetAssemblyPath(this.hostType.Assembly).ToString()))
                         {
-                            ActivationLicenseProvider.WriteLicenseFile(System.IO.Path.GetDirectoryName(StringLookup.GetAssemblyPath(this.hostType.Assembly).ToString()), ActivationLicenseProvider.LicenseFileName, this.state.Encode(this.keyBlob, this.saltBlob));
+                            ActivationLicenseProvider.WriteLicenseFile(System.IO.Path.GetDirectoryName(StringLookup.GetAssemblyPath(this.hostType.Assembly).ToString()), ActivationLicenseProvider.LicenseFileName, this.state.SerializeAndEncrypt(this.keyBlob, this.saltBlob));
                         }
                     }
                     catch
@@ -78,7 +78,7 @@ namespace Licensing
                     try
                     {
                         System.IO.FileStream fileStream = new System.IO.FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + ActivationLicenseProvider.LicenseConstants.DataFolder + ActivationLicenseProvider.LicenseFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                        byte[] bytes = Encoding.Unicode.GetBytes(this.state.Encode(this.keyBlob, this.saltBlob));
+                        byte[] bytes = Encoding.Unicode.GetBytes(this.state.SerializeAndEncrypt(this.keyBlob, this.saltBlob));
                         fileStream.Write(bytes, 0, bytes.Length);
                         fileStream.Close();
                     }

@@ -13,27 +13,27 @@ namespace Licensing
             byte[] iv = new byte[16];
 
             RijndaelManaged rijndael = new RijndaelManaged();
-            jz(rijndael, CipherMode.CBC);
+            SetCipherMode2(rijndael, CipherMode.CBC);
             // The transform uses the 32-byte key and 16-byte IV, so this is AES-256 with an IV the
             // size of one CBC block.
-            ICryptoTransform decryptor = (ICryptoTransform)UQfWztYyJZ(rijndael, key, iv);
+            ICryptoTransform decryptor = (ICryptoTransform)CreateEncryptor3(rijndael, key, iv);
 
             MemoryStream memory = new MemoryStream();
             // In Write mode, decrypted bytes are pushed into memory as ciphertext is written to
             // crypto.
             CryptoStream crypto = new CryptoStream(memory, decryptor, CryptoStreamMode.Write);
 
-            byte[] input = (byte[])kDhoCshdOH(IIroF7QAWI(), e);
-            SODoWZVuwV(crypto, input, 0, input.Length);
-            XS9oofLKLh(crypto);
+            byte[] input = (byte[])GetEncodingBytes2(GetUnicodeEncoding2(), e);
+            WriteStreamBytes2(crypto, input, 0, input.Length);
+            FlushCryptoStream(crypto);
 
-            // Memory is read only after crypto has been passed to XS9oofLKLh, so output follows
+            // Memory is read only after crypto has been passed to FlushCryptoStream, so output follows
             // all written input.
-            byte[] output = (byte[])e7xoGy6NE1(memory);
-            pLOogi3wgq(memory);
-            pLOogi3wgq(crypto);
+            byte[] output = (byte[])ToMemoryArray(memory);
+            CloseStream(memory);
+            CloseStream(crypto);
 
-            return (string)aTZobvfHF6(output);
+            return (string)ToBase64String(output);
         }
     }
 }
