@@ -33,7 +33,7 @@ namespace Licensing
                     SharedState.get_Instance().UpdateUseCount(this.state.UseCount);
                     try
                     {
-                        string keyRoot = ActivationLicenseProvider.LicenseConstants.RegistryRoot;
+                        string keyRoot = ActivationLicenseProvider.LicenseStrings.RegistryRoot;
                         string keyName = ActivationLicenseProvider.ProductId + StringLookup.GetString2(47072);
                         RegistryKey registryKey = Registry.CurrentUser;
                         if (ActivationLicenseProvider.IsLegacyWindows())
@@ -77,7 +77,7 @@ namespace Licensing
                     }
                     try
                     {
-                        System.IO.FileStream fileStream = new System.IO.FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + ActivationLicenseProvider.LicenseConstants.DataFolder + ActivationLicenseProvider.LicenseFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                        System.IO.FileStream fileStream = new System.IO.FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + ActivationLicenseProvider.LicenseStrings.DataFolder + ActivationLicenseProvider.LicenseFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                         byte[] bytes = Encoding.Unicode.GetBytes(this.state.SerializeAndEncrypt(this.keyBlob, this.saltBlob));
                         fileStream.Write(bytes, 0, bytes.Length);
                         fileStream.Close();
@@ -105,9 +105,9 @@ namespace Licensing
                                 remaining = 0;
                             }
                             string message = this.policy.ExpiryMessage;
-                            message = message.Replace(ActivationLicenseProvider.LicenseConstants.UsedToken, this.state.UseCount.ToString());
-                            message = message.Replace(ActivationLicenseProvider.LicenseConstants.LimitToken, this.policy.MaxUses.ToString());
-                            message = message.Replace(ActivationLicenseProvider.LicenseConstants.RemainingToken, remaining.ToString());
+                            message = message.Replace(ActivationLicenseProvider.LicenseStrings.UsedToken, this.state.UseCount.ToString());
+                            message = message.Replace(ActivationLicenseProvider.LicenseStrings.LimitToken, this.policy.MaxUses.ToString());
+                            message = message.Replace(ActivationLicenseProvider.LicenseStrings.RemainingToken, remaining.ToString());
                             if (this.policy.LockOnExpiry)
                             {
                                 ActivationLicenseProvider.ReminderTick.ReminderTimer = new Timer(new TimerCallback(new ActivationLicenseProvider.ReminderTick().OnTick), null, 90000, 30000);

@@ -86,13 +86,6 @@ namespace Licensing
             internal static string RemainingToken = "[RemainingToken]";
         }
 
-        /// <summary>
-        /// The same class under the name the use counter calls it by.
-        /// </summary>
-        internal class LicenseConstants : LicenseStrings
-        {
-        }
-
         internal delegate void ActivationCompletedHandler(object sender, ActivateCompletedEventArgs e);
 
         /// <summary>
@@ -118,11 +111,34 @@ namespace Licensing
         [DllImport("user32.dll", EntryPoint = "EnableWindow")]
         internal static extern bool SetWindowEnabled(IntPtr window, bool enable);
 
-        [DllImport("kernel32.dll")]
-        internal static extern bool TerminateProcess(IntPtr process, int exitCode);
+        [DllImport("kernel32.dll", EntryPoint = "TerminateProcess")]
+        private static extern bool NativeTerminateProcess(IntPtr process, int exitCode);
 
-        [DllImport("kernel32.dll", EntryPoint = "GetCurrentProcess")]
-        internal static extern IntPtr GetCurrentProcessHandle();
+        /// <summary>
+        /// Where kernel32 is missing (under Mono) the process is ended through Process.Kill, so an
+        /// expired evaluation still stops the program.
+        /// </summary>
+        internal static bool TerminateProcess(IntPtr process, int exitCode)
+        {
+            try
+            {
+                return NativeTerminateProcess(process, exitCode);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                if (process != Process.GetCurrentProcess().Handle)
+                {
+                    throw;
+                }
+                Process.GetCurrentProcess().Kill();
+                return true;
+            }
+        }
+
+        internal static IntPtr GetCurrentProcessHandle()
+        {
+            return Process.GetCurrentProcess().Handle;
+        }
 
         internal static bool TerminateProcess(object process, int exitCode)
         {

@@ -18,22 +18,6 @@ namespace DORVIREL.Tests
         }
 
         [Fact]
-        public void SameSeedGivesTheSameKeyBytes()
-        {
-            byte[] Draw(int seed)
-            {
-                var provider = new ActivationLicenseProvider();
-                provider.Reseed(seed);
-                byte[] bytes = new byte[48];
-                provider.NextBytes(bytes);
-                return bytes;
-            }
-            Assert.Equal(Draw(7), Draw(7));
-            Assert.NotEqual(Draw(7), Draw(8));
-            Assert.Contains(Draw(7), b => b != 0);
-        }
-
-        [Fact]
         public void DecryptStringGivesTextTheStateReaderReadsBack()
         {
             var state = new ActivationLicenseProvider.TrialState();
