@@ -141,7 +141,7 @@ namespace DORVIREL
 							AppServices.AppHelpers.Forms.GetMainForm().lnkBuy.Visible = false;
 							AppServices.AppHelpers.Forms.GetMainForm().lnkRegister.Visible = false;
 							LicenseExp = Microsoft.VisualBasic.DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arrays[3], 1, 4)), Conversions.ToInteger(Strings.Mid(arrays[3], 5, 2)), Conversions.ToInteger(Strings.Mid(arrays[3], 7, 2)));
-							UnLockCode = this.Getmd5Hash("UNLOCK_SALT_PREFIX" + arrays[2] + ":" + arrays[1] + "UNLOCK_SALT_SUFFIX" + Conversions.ToString(LicenseExp));
+							UnLockCode = Getmd5Hash("UNLOCK_SALT_PREFIX" + arrays[2] + ":" + arrays[1] + "UNLOCK_SALT_SUFFIX" + Conversions.ToString(LicenseExp));
 							AppServices.AppHelpers.Forms.GetMainForm().SaveKey(this.Encrypt(UnLockCode), this.Encrypt(arrays[2]), this.Encrypt(Conversions.ToString(LicenseExp)));
 							AppServices.AppHelpers.Forms.GetMainForm().RefID = arrays[2];
 							AppServices.AppHelpers.Forms.GetMainForm().ExpDate = Conversions.ToString(LicenseExp);
@@ -210,7 +210,7 @@ namespace DORVIREL
 					AppServices.AppHelpers.Forms.GetMainForm().lnkBuy.Visible = false;
 					AppServices.AppHelpers.Forms.GetMainForm().lnkRegister.Visible = false;
 					expDate = Microsoft.VisualBasic.DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arrays[1], 1, 4)), Conversions.ToInteger(Strings.Mid(arrays[1], 5, 2)), Conversions.ToInteger(Strings.Mid(arrays[1], 7, 2)));
-					unLockCode = this.Getmd5Hash("UNLOCK_SALT_PREFIX" + txtRefId.Text + ":" + txtSysID.Text + "UNLOCK_SALT_SUFFIX" + Conversions.ToString(expDate));
+					unLockCode = Getmd5Hash("UNLOCK_SALT_PREFIX" + txtRefId.Text + ":" + txtSysID.Text + "UNLOCK_SALT_SUFFIX" + Conversions.ToString(expDate));
 					AppServices.AppHelpers.Forms.GetMainForm().SaveKey(this.Encrypt(unLockCode), this.Encrypt(txtRefId.Text), this.Encrypt(Conversions.ToString(expDate)));
 					AppServices.AppHelpers.Forms.GetMainForm().RefID = txtRefId.Text;
 					AppServices.AppHelpers.Forms.GetMainForm().ExpDate = Conversions.ToString(expDate);
@@ -226,7 +226,7 @@ namespace DORVIREL
 			btnActivate.Enabled = true;
 		}
 
-		private string Getmd5Hash(string strRegdata)
+		internal static string Getmd5Hash(string strRegdata)
 		{
 			MD5CryptoServiceProvider objMD5 = new MD5CryptoServiceProvider();
 			byte[] arrData = Encoding.UTF8.GetBytes(strRegdata);

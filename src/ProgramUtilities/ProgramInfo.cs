@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 
 namespace ProgramUtilities
@@ -17,17 +15,11 @@ namespace ProgramUtilities
 		}
 
 		/// <summary>
-		/// MD5 of the text's UTF-8 bytes as lower-case hex, the form frmActivate's unlock codes take.
+		/// MD5 of the text as lower-case hex, the form frmActivate's unlock codes take.
 		/// </summary>
 		internal static string ComputeMd5Hex(string text)
 		{
-			byte[] hash = new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(text));
-			StringBuilder sb = new StringBuilder();
-			foreach (byte b in hash)
-			{
-				sb.Append(b.ToString("x2"));
-			}
-			return sb.ToString();
+			return DORVIREL.frmActivate.Getmd5Hash(text);
 		}
 
 		/// <summary>
