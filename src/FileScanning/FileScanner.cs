@@ -284,9 +284,9 @@ namespace FileScanning
         /// </summary>
         public void Scan(ref string path, [Optional] [DefaultParameterValue(false)] ref bool recursive)
         {
-            // Creates a new list, which discards exclusions from earlier scans. When this option
-            // is off, the list from an earlier scan is kept and the entries below are added to it
-            // again on every call.
+            // Each scan builds its exclusion lists anew, so none from an earlier scan is kept.
+            excludedFolderList = null;
+            excludedExtensionList = null;
             if (ignoreSysFolders)
             {
                 string windowsFolder = Strings.Space(255);
@@ -327,8 +327,6 @@ namespace FileScanning
                 }
             }
 
-            // Replaces any list left from an earlier scan. When this option is off, the previous
-            // list is kept and grows.
             if (useDefaultExclusions)
             {
                 excludedExtensionList = new ArrayList();
@@ -360,9 +358,8 @@ namespace FileScanning
 
                         string extension = obj2[num2];
                         // Drops the first two characters of each entry, e.g. "*.txt" becomes
-                        // "txt". An entry shorter than two characters throws, and the catch below
-                        // ends the loop silently, keeping the entries added so far.
-                        extension = extension.Remove(0, 2);
+                        // "txt". An entry shorter than two characters becomes empty.
+                        extension = Strings.Mid(extension, 3);
                         excludedExtensionList.Add(extension);
                         num2 = checked(num2 + 1);
                     }
@@ -395,9 +392,8 @@ namespace FileScanning
                     }
 
                     string extension = obj3[num3];
-                    // Same two-character trim as for exclusions. Here a short entry throws out of
-                    // Scan, because nothing catches it.
-                    extension = extension.Remove(0, 2);
+                    // Same two-character trim as for exclusions.
+                    extension = Strings.Mid(extension, 3);
                     includedExtensionList.Add(extension);
                     num3 = checked(num3 + 1);
                 }
@@ -448,118 +444,125 @@ namespace FileScanning
                     continue;
                 }
 
-                if (!cancelled)
+                try
                 {
-                    PathFound?.Invoke(ref currentFolder);
-                }
-
-                while (!cancelled)
-                {
-                    // FileName is a fixed 260-char buffer. Only the text before the first
-                    // terminator found by the lookup string is kept.
-                    string fileName = Strings.Left(new string(findData.FileName),
-                        checked(Strings.InStr(new string(findData.FileName), Resources2.StringLookup.GetString2(38908), CompareMethod.Binary) - 1));
-                    // Two special names from the lookup are skipped, so they are neither reported
-                    // nor queued.
-                    if (Operators.CompareString(fileName, Resources2.StringLookup.GetString2(38914), false) != 0 &&
-                        Operators.CompareString(fileName, Resources2.StringLookup.GetString2(38922), false) != 0)
+                    if (!cancelled)
                     {
-                        // fileDate must be set before IsMatch, because IsMatch reads the field
-                        // rather than the entry. Mode 2 uses creation time, mode 3 uses last
-                        // access time, and every other value uses last write time.
-                        if (dateFilterMode == 1)
-                        {
-                            fileDate = FileTimeToDateTime(findData.LastWriteTime.HighDateTime, findData.LastWriteTime.LowDateTime);
-                        }
-                        else if (dateFilterMode == 2)
-                        {
-                            fileDate = FileTimeToDateTime(findData.CreationTime.HighDateTime, findData.CreationTime.LowDateTime);
-                        }
-                        else if (dateFilterMode == 3)
-                        {
-                            fileDate = FileTimeToDateTime(findData.LastAccessTime.HighDateTime, findData.LastAccessTime.LowDateTime);
-                        }
-                        else
-                        {
-                            fileDate = FileTimeToDateTime(findData.LastWriteTime.HighDateTime, findData.LastWriteTime.LowDateTime);
-                        }
+                        PathFound?.Invoke(ref currentFolder);
+                    }
 
-                        // Directories and files both go through IsMatch. For directories only the
-                        // hidden test applies.
-                        bool isMatch = IsMatch(ref findData);
-                        // Files that fail the filters are still reported, through FolderFound, so
-                        // listeners see rejected files as well as matches.
-                        if ((findData.Attributes & FILE_ATTRIBUTE_DIRECTORY) == 0)
+                    while (!cancelled)
+                    {
+                        // FileName is a fixed 260-char buffer. Only the text before the first
+                        // terminator found by the lookup string is kept.
+                        string fileName = Strings.Left(new string(findData.FileName),
+                            checked(Strings.InStr(new string(findData.FileName), Resources2.StringLookup.GetString2(38908), CompareMethod.Binary) - 1));
+                        // Two special names from the lookup are skipped, so they are neither reported
+                        // nor queued.
+                        if (Operators.CompareString(fileName, Resources2.StringLookup.GetString2(38914), false) != 0 &&
+                            Operators.CompareString(fileName, Resources2.StringLookup.GetString2(38922), false) != 0)
                         {
-                            if (isMatch)
+                            // fileDate must be set before IsMatch, because IsMatch reads the field
+                            // rather than the entry. Mode 2 uses creation time, mode 3 uses last
+                            // access time, and every other value uses last write time.
+                            if (dateFilterMode == 1)
                             {
-                                fileCount = checked(fileCount + 1);
-                                // Copying the event to a local keeps the null check and the call
-                                // on the same delegate.
-                                FileFoundHandler fileFoundHandler = FileFound;
-                                if (fileFoundHandler is not null)
-                                {
-                                    // Only the low 32 bits of the size are passed. A file of 4 GiB
-                                    // or more is reported by its size modulo 2^32.
-                                    double size = findData.FileSizeLow;
-                                    // currentFolder is passed by ref. A handler that changes it
-                                    // alters the folder used for the rest of this folder's entries
-                                    // and for queued subfolder paths.
-                                    fileFoundHandler(ref fileName, ref currentFolder, ref size, ref fileDate);
-                                    // Handlers can change the size by ref. The rounded value is
-                                    // written back, and a negative value or one above
-                                    // uint.MaxValue throws OverflowException.
-                                    findData.FileSizeLow = checked((uint)Math.Round(size));
-                                }
+                                fileDate = FileTimeToDateTime(findData.LastWriteTime.HighDateTime, findData.LastWriteTime.LowDateTime);
+                            }
+                            else if (dateFilterMode == 2)
+                            {
+                                fileDate = FileTimeToDateTime(findData.CreationTime.HighDateTime, findData.CreationTime.LowDateTime);
+                            }
+                            else if (dateFilterMode == 3)
+                            {
+                                fileDate = FileTimeToDateTime(findData.LastAccessTime.HighDateTime, findData.LastAccessTime.LowDateTime);
                             }
                             else
                             {
-                                FolderFoundHandler folderFoundHandler = FolderFound;
-                                if (folderFoundHandler is not null)
+                                fileDate = FileTimeToDateTime(findData.LastWriteTime.HighDateTime, findData.LastWriteTime.LowDateTime);
+                            }
+
+                            // Directories and files both go through IsMatch. For directories only the
+                            // hidden test applies.
+                            bool isMatch = IsMatch(ref findData);
+                            // Files that fail the filters are still reported, through FolderFound, so
+                            // listeners see rejected files as well as matches.
+                            if ((findData.Attributes & FILE_ATTRIBUTE_DIRECTORY) == 0)
+                            {
+                                if (isMatch)
                                 {
-                                    double size = findData.FileSizeLow;
-                                    folderFoundHandler(ref fileName, ref currentFolder, ref size, ref fileDate);
-                                    findData.FileSizeLow = checked((uint)Math.Round(size));
+                                    fileCount = checked(fileCount + 1);
+                                    // Copying the event to a local keeps the null check and the call
+                                    // on the same delegate.
+                                    FileFoundHandler fileFoundHandler = FileFound;
+                                    if (fileFoundHandler is not null)
+                                    {
+                                        // The size joins its high and low halves, so a file of 4 GiB
+                                        // or more is reported whole.
+                                        double size = MakeLong(findData.FileSizeHigh, findData.FileSizeLow);
+                                        // currentFolder is passed by ref. A handler that changes it
+                                        // alters the folder used for the rest of this folder's entries
+                                        // and for queued subfolder paths.
+                                        fileFoundHandler(ref fileName, ref currentFolder, ref size, ref fileDate);
+                                        // Handlers can change the size by ref. The rounded value is
+                                        // written back to both halves, and a negative value throws
+                                        // OverflowException.
+                                        findData.FileSizeHigh = checked((uint)((long)Math.Round(size) >> HIGH_DWORD_SHIFT));
+                                        findData.FileSizeLow = unchecked((uint)(long)Math.Round(size));
+                                    }
+                                }
+                                else
+                                {
+                                    FolderFoundHandler folderFoundHandler = FolderFound;
+                                    if (folderFoundHandler is not null)
+                                    {
+                                        double size = MakeLong(findData.FileSizeHigh, findData.FileSizeLow);
+                                        folderFoundHandler(ref fileName, ref currentFolder, ref size, ref fileDate);
+                                        findData.FileSizeHigh = checked((uint)((long)Math.Round(size) >> HIGH_DWORD_SHIFT));
+                                        findData.FileSizeLow = unchecked((uint)(long)Math.Round(size));
+                                    }
                                 }
                             }
+                            else if (isMatch && !(excludedFolderList is not null &&
+                                                  excludedFolderList.Contains(Strings.LCase(currentFolder + fileName))))
+                            {
+                                if (recursive)
+                                {
+                                    // The separator is appended here so that the search pattern can be
+                                    // concatenated directly when the folder is dequeued.
+                                    pendingFolders.Add(currentFolder + fileName + Resources2.StringLookup.GetString2(38928), null, null, null);
+                                }
+                                else
+                                {
+                                    // Without recursion a matching subfolder is only announced through
+                                    // PathFound and never entered.
+                                    PathFoundHandler pathFoundHandler = PathFound;
+                                    if (pathFoundHandler is not null)
+                                    {
+                                        string folderPath = currentFolder + fileName;
+                                        pathFoundHandler(ref folderPath);
+                                    }
+                                }
+
+                                // Counts matching subfolders whether or not they are entered. The root
+                                // folder is not counted.
+                                folderCount = checked(folderCount + 1);
+                            }
                         }
-                        else if (isMatch && !(excludedFolderList is not null &&
-                                              excludedFolderList.Contains(Strings.LCase(currentFolder + fileName))))
+
+                        // A zero result ends this folder. Cancellation ends it at the next iteration,
+                        // and both ways, like an exception from a handler, reach FindClose.
+                        int nextResult = FindNextFile(searchHandle, ref findData);
+                        if (nextResult == 0)
                         {
-                            if (recursive)
-                            {
-                                // The separator is appended here so that the search pattern can be
-                                // concatenated directly when the folder is dequeued.
-                                pendingFolders.Add(currentFolder + fileName + Resources2.StringLookup.GetString2(38928), null, null, null);
-                            }
-                            else
-                            {
-                                // Without recursion a matching subfolder is only announced through
-                                // PathFound and never entered.
-                                PathFoundHandler pathFoundHandler = PathFound;
-                                if (pathFoundHandler is not null)
-                                {
-                                    string folderPath = currentFolder + fileName;
-                                    pathFoundHandler(ref folderPath);
-                                }
-                            }
-
-                            // Counts matching subfolders whether or not they are entered. The root
-                            // folder is not counted.
-                            folderCount = checked(folderCount + 1);
+                            break;
                         }
-                    }
-
-                    // A zero result ends this folder. Cancellation ends it at the next iteration,
-                    // and both ways reach FindClose.
-                    int nextResult = FindNextFile(searchHandle, ref findData);
-                    if (nextResult == 0)
-                    {
-                        break;
                     }
                 }
-
-                FindClose(searchHandle);
+                finally
+                {
+                    FindClose(searchHandle);
+                }
             }
 
             pendingFolders = null;
@@ -613,20 +616,20 @@ namespace FileScanning
             }
 
             // Empty files never match.
-            if ((ulong)findData.FileSizeLow == 0UL)
+            if (MakeLong(data.FileSizeHigh, data.FileSizeLow) == 0L)
             {
                 isMatch = false;
             }
 
-            // Zero means no bound. Both bounds are inclusive and use the low 32 bits of the size.
+            // Zero means no bound. Both bounds are inclusive and use the whole size.
             if (minSize > 0d && isMatch)
             {
-                isMatch = data.FileSizeLow >= minSize;
+                isMatch = MakeLong(data.FileSizeHigh, data.FileSizeLow) >= minSize;
             }
 
             if (maxSize > 0d && isMatch)
             {
-                isMatch = data.FileSizeLow <= maxSize;
+                isMatch = MakeLong(data.FileSizeHigh, data.FileSizeLow) <= maxSize;
             }
 
             // Both date bounds are inclusive. An unset bound is DateTime.MinValue, so an unset

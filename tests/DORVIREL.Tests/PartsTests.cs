@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Reflection;
 using DORVIREL;
+using FileScanning;
 using Metadata;
+using Resources2;
 using Xunit;
 
 namespace DORVIREL.Tests
@@ -58,6 +61,38 @@ namespace DORVIREL.Tests
             {
                 File.Delete(tag.Title);
             }
+        }
+
+        [Fact]
+        public void ScannerTakesEveryMaskPartAndTheWholeSize()
+        {
+            // A mask list that ends with its separator leaves an empty part.
+            var scanner = new FileScanner { IncludeExtensions = "*.txt" + StringLookup.GetString2(38880), MinSize = 4294967296d, IgnoreSysFolders = false };
+            string path = Path.GetTempPath();
+            bool recursive = false;
+            try
+            {
+                scanner.Scan(ref path, ref recursive);
+            }
+            // The filters are built first; the folder walk then calls kernel32, which Mono lacks.
+            catch (DllNotFoundException) { }
+            catch (EntryPointNotFoundException) { }
+
+            Type dataType = typeof(FileScanner).GetNestedType("FindFileData", BindingFlags.NonPublic);
+            MethodInfo isMatch = typeof(FileScanner).GetMethod("IsMatch", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<string, uint, uint, bool> match = (name, high, low) =>
+            {
+                object data = Activator.CreateInstance(dataType);
+                dataType.GetField("FileName").SetValue(data, (name + StringLookup.GetString2(38934)).PadRight(260, '\0').ToCharArray());
+                dataType.GetField("FileSizeHigh").SetValue(data, high);
+                dataType.GetField("FileSizeLow").SetValue(data, low);
+                return (bool)isMatch.Invoke(scanner, new[] { data });
+            };
+            // The stand-in's dot is no single character, so the files here have no extension.
+            scanner.IncludeExtensions = StringLookup.GetString2(38946);
+            // 4 GiB: the whole size lies in the high half.
+            Assert.True(match("big", 1, 0));
+            Assert.False(match("small", 0, 5));
         }
     }
 }
