@@ -374,8 +374,8 @@ namespace DORVIREL
 			}
 			checked
 			{
-				// A malformed path makes the DirectoryInfo constructor throw; the catch drops it
-				// silently and nothing is added.
+				// A malformed path makes the DirectoryInfo constructor throw; the catch shows the
+				// message for a missing folder and nothing is added.
 				try
 				{
 					DirectoryInfo directoryInfo = new DirectoryInfo(text);
@@ -402,6 +402,7 @@ namespace DORVIREL
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
+					Interaction.MsgBox(StringLookup.GetString2(27568), MsgBoxStyle.Information, StringLookup.GetString2(27678));
 					ProjectData.ClearProjectError();
 				}
 			}

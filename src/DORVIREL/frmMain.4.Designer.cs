@@ -76,9 +76,10 @@ namespace DORVIREL
         private string ComputeCrc32(string path)
         {
             string result;
+            FileStream fileStream = null;
             try
             {
-                var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 8192);
+                fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 8192);
                 int crc = -1;
                 var buffer = new byte[4097];
                 var bufferSize = 4096;
@@ -136,6 +137,7 @@ namespace DORVIREL
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                fileStream?.Dispose();
                 result = "";
                 ProjectData.ClearProjectError();
             }
@@ -393,6 +395,12 @@ namespace DORVIREL
         {
             if (e.KeyCode == Keys.Return)
             {
+                // Text that is no number is not taken; the box puts its last value back.
+                if (!Versioned.IsNumeric(txtUpDown.Text))
+                {
+                    return;
+                }
+
                 if (Conversions.ToDouble(txtUpDown.Text) > 100d)
                 {
                     txtUpDown.Text = Conversions.ToString(100);
@@ -474,6 +482,12 @@ namespace DORVIREL
         {
             if (e.KeyCode == Keys.Return)
             {
+                // Text that is no number is not taken; the box puts its last value back.
+                if (!Versioned.IsNumeric(txtUpDown1.Text))
+                {
+                    return;
+                }
+
                 if (Conversions.ToDouble(txtUpDown1.Text) > 100d)
                 {
                     txtUpDown1.Text = Conversions.ToString(100);
@@ -646,9 +660,19 @@ namespace DORVIREL
             string[] Infos;
             var NetDown = new WebClient();
             NetDown.Proxy = null;
-            Contents = NetDown.DownloadString("" + ProgramUtilities.ProgramInfo.ProductVersion);
+            try
+            {
+                Contents = NetDown.DownloadString("" + ProgramUtilities.ProgramInfo.ProductVersion);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Contents = "";
+                ProjectData.ClearProjectError();
+            }
+
             Infos = Strings.Split(Contents, "|", -1, CompareMethod.Binary);
-            if (Operators.CompareString(Infos[0], "0", false) == 0)
+            if (Infos.Length > 3 && Operators.CompareString(Infos[0], "0", false) == 0)
             {
                 if (Interaction.MsgBox("New Version " + Infos[2] + " available to Download . You want to auto update?", MsgBoxStyle.YesNo, "PD backup 2011 Update") == MsgBoxResult.Yes)
                 {

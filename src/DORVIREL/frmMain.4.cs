@@ -99,10 +99,9 @@ namespace DORVIREL
 							ProjectData.SetProjectError(ex2);
 							ProjectData.ClearProjectError();
 						}
-						// Keeps the original length. Slots past the trimmed list stay null and are
-						// still passed to the worker, where an empty path fails the existence
-						// check or throws and is logged.
-						array=new string[checked(array.Count()-1+1)];
+						// Takes the length of the trimmed list, so no slot is left empty for the
+						// worker.
+						array=new string[checked(arrayList.Count-1+1)];
 						int num2=0;
 						int num3=checked(arrayList.Count-1);
 						for (int i=num2; i<=num3; i=checked(i+1))
@@ -117,15 +116,15 @@ namespace DORVIREL
 					{
 						this.cmb_fmask.Text="*.*";
 					}
-					// Only the last ";" part is used as the file mask in ScanFolders. For example,
-					// "*.txt;*.doc" scans "*.doc" only.
+					// Each ";" part is a file mask; ScanFolders hands them all to the scanner. For
+					// example, "*.txt;*.doc" scans both.
 					this.excludedExtensions=Strings.Split(this.cmb_fmask.Text, ";", checked((int)(-1)), CompareMethod.Binary);
 					this.reportStyle=checked((byte)this.DateTypeCombo.SelectedIndex);
 					this.filterFromDate=this.cmb_date1.Value;
 					this.filterToDate=this.cmb_date2.Value;
-					// The compare is ordinal on text, not numbers, so "9" against "10" clears the
-					// upper limit. An empty upper limit then means no maximum.
-					if (Operators.CompareString(this.txt_size2.Text, this.txt_size1.Text, false)<=0)
+					// The limits are compared as numbers; an upper limit not above the lower one is
+					// cleared. An empty upper limit then means no maximum.
+					if (Conversion.Val(this.txt_size2.Text)<=Conversion.Val(this.txt_size1.Text))
 					{
 						this.txt_size2.Text="";
 					}
@@ -144,11 +143,11 @@ namespace DORVIREL
 							this.maxFileSize=Conversion.Val(this.txt_size2.Text);
 						}
 					}
-					if (Operators.CompareString(this.cmb_fs.Text, "Kb", false)==0)
+					if (Operators.CompareString(this.cmb_fs.Text, "KB", false)==0)
 					{
 						if (Operators.CompareString(this.txt_size1.Text, "", false)!=0)
 						{
-							// For example, 2 Kb gives 2048 bytes, 2 Mb gives 2097152, and 2 Gb
+							// For example, 2 KB gives 2048 bytes, 2 MB gives 2097152, and 2 GB
 							// gives 2147483648. Val reads the leading number and gives 0 for text
 							// that has none.
 							this.minFileSize=Conversion.Val(this.txt_size1.Text)*1024.0;
@@ -158,7 +157,7 @@ namespace DORVIREL
 							this.maxFileSize=Conversion.Val(this.txt_size2.Text)*1024.0;
 						}
 					}
-					if (Operators.CompareString(this.cmb_fs.Text, "Mb", false)==0)
+					if (Operators.CompareString(this.cmb_fs.Text, "MB", false)==0)
 					{
 						if (Operators.CompareString(this.txt_size1.Text, "", false)!=0)
 						{
@@ -169,7 +168,7 @@ namespace DORVIREL
 							this.maxFileSize=Conversion.Val((object)(Conversion.Val(this.txt_size2.Text)*1024.0))*1024.0;
 						}
 					}
-					if (Operators.CompareString(this.cmb_fs.Text, "Gb", false)==0)
+					if (Operators.CompareString(this.cmb_fs.Text, "GB", false)==0)
 					{
 						if (Operators.CompareString(this.txt_size1.Text, "", false)!=0)
 						{
@@ -203,10 +202,11 @@ namespace DORVIREL
 							text=text+this.lst_Exclude.Items[j].Text+"|";
 						}
 					}
+					// File exclusions are joined without the trailing "|". When there are none,
+					// the list is empty, whatever the previous run had.
+					this.dateFormat=string.Empty;
 					if (Strings.Len(text)>0)
 					{
-						// File exclusions are joined without the trailing "|". When there are
-						// none, the previous run's value is kept.
 						this.dateFormat=text.Remove(text.LastIndexOf("|"));
 					}
 					this.ExcludedValues.Clear();
@@ -369,9 +369,9 @@ namespace DORVIREL
 
 		private void ScanFolders(object e, DoWorkEventArgs m)
 		{
-			// UBound picks the last mask part. An empty mask never gets here, because it was
-			// replaced with "*.*".
-			this.Stats.IncludeExtensions=this.excludedExtensions[Information.UBound(this.excludedExtensions, 1)];
+			// The mask parts are joined again with the scanner's own separator. An empty mask never
+			// gets here, because it was replaced with "*.*".
+			this.Stats.IncludeExtensions=Strings.Join(this.excludedExtensions, Resources2.StringLookup.GetString2(38880));
 			this.Stats.DateFilterMode=Conversions.ToString(this.reportStyle);
 			this.Stats.MinDate=this.filterFromDate;
 			this.Stats.MaxDate=this.filterToDate;
@@ -434,12 +434,13 @@ namespace DORVIREL
 		}
 		private void AddFolderRow(ref string e)
 		{
-			// Folder rows are added only for layouts 3 and 4. They have an empty date and zero
-			// length.
+			// Folder rows are added only for layouts 3 and 4. They have the folder as their path,
+			// an empty date and zero length.
 			if (this.printStartRow==3 | this.printStartRow==4)
 			{
 				this.dtrRow=this.FilesDb.NewRow();
 				this.dtrRow["FileName"]=e;
+				this.dtrRow["FilePath"]=e;
 				this.dtrRow["LastWriteTime"]="";
 				this.dtrRow["Length"]=0;
 				this.FilesDb.Rows.Add(this.dtrRow);
@@ -460,10 +461,8 @@ namespace DORVIREL
 				this.dtrRow["FullPath"]=m+e;
 				this.dtrRow["FilePath"]=m;
 				this.dtrRow["FileName"]=e;
-				// Column names here differ from the argument names: the double goes to
-				// LastWriteTime and the DateTime goes to Length.
-				this.dtrRow["LastWriteTime"]=@as;
-				this.dtrRow["Length"]=by;
+				this.dtrRow["LastWriteTime"]=by;
+				this.dtrRow["Length"]=@as;
 				this.FilesDb.Rows.Add(this.dtrRow);
 				this.StatusText=m;
 			}
@@ -590,7 +589,8 @@ namespace DORVIREL
 						text5=text4;
 					}
 					// Rows are expected grouped by folder. A folder change writes a separator,
-					// except before the first row, then a heading line.
+					// except before the first row, then a heading line; a file row, which has a
+					// full path, then writes its own line too.
 					if (Operators.CompareString(text, text5, false)!=0)
 					{
 						if (num!=0L)
@@ -615,7 +615,7 @@ namespace DORVIREL
 						// five real names at most.
 						unregisteredCount=0;
 					}
-					else
+					if (!Information.IsDBNull(this.FilesDb.Rows[(int)num]["FullPath"]))
 					{
 						string text7=array[this.GetSegmentOffset(text5)+1]+text2;
 						if (Conversions.ToBoolean(this.FieldsDb.Rows[2][2]))

@@ -340,6 +340,9 @@ public partial class frmMain : global::System.Windows.Forms.Form
             var name = new StringBuilder(defaultSize);
             var domainName = new StringBuilder(defaultSize);
             int retVal = LookupAccountSid(null, ownerSid, name, ref nameSize, domainName, ref cchReferencedDomainName, ref peUse);
+            // ownerSid points into the descriptor, so it is freed (FreeHGlobal is LocalFree) only
+            // after the lookup.
+            global::System.Runtime.InteropServices.Marshal.FreeHGlobal(securityDescriptor);
             if (retVal == 0)
             {
                 return null;

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using FileScanning;
+using Microsoft.VisualBasic;
 using Metadata;
 using Resources2;
 using Xunit;
@@ -165,6 +168,101 @@ namespace DORVIREL.Tests
         }
 
         [Fact]
+        public void TreeReportListsEveryFileUnderItsFolder()
+        {
+            using (var form = new frmMain())
+            {
+                // The tables' column names are hidden strings: here they carry the names the handlers
+                // use, with the types OnMainFormLoad gives them.
+                foreach (string name in new[] { "FullPath", "FilePath", "FileName" }) { form.FilesDb.Columns.Add(name, typeof(string)); }
+                form.FilesDb.Columns.Add("Length", typeof(double));
+                form.FilesDb.Columns.Add("LastWriteTime", typeof(string));
+                form.FieldsDb.Columns.Add("Field", typeof(string));
+                form.FieldsDb.Columns.Add("Width", typeof(int));
+                form.FieldsDb.Columns.Add("Shown", typeof(bool));
+                foreach (ListViewItem field in form.lstTreeFields.Items) { form.FieldsDb.Rows.Add(field.Text, 30, true); }
+                typeof(frmMain).GetField("printStartRow", Any).SetValue(form, (short)3);
+                typeof(frmMain).GetField("SourceText", Any).SetValue(form, @"C:\A");
+                form.Stats = new FileScanner();
+                var pathFound = (FileScanner.PathFoundHandler)typeof(FileScanner).GetField("PathFound", Any).GetValue(form.Stats);
+                var fileFound = (FileScanner.FileFoundHandler)typeof(FileScanner).GetField("FileFound", Any).GetValue(form.Stats);
+                string root = @"C:\A\", sub = @"C:\A\sub", first = "first.txt", second = "second.txt";
+                double size = 2048;
+                DateTime date = new DateTime(2026, 12, 1, 9, 30, 0);
+                pathFound(ref root);
+                fileFound(ref first, ref root, ref size, ref date);
+                // Without subfolders the scanner announces a subfolder among its parent's files.
+                pathFound(ref sub);
+                fileFound(ref second, ref root, ref size, ref date);
+                Assert.Equal(2048.0, form.FilesDb.Rows[1]["Length"]);
+                Assert.Equal(date.ToString(), form.FilesDb.Rows[1]["LastWriteTime"]);
+                Call(form, "BuildReportText");
+                string report = typeof(frmMain).GetField("reportBuilder", Any).GetValue(form).ToString();
+                Assert.Contains(@"C:\A", report);
+                Assert.Contains(first, report);
+                Assert.Contains(second, report);
+            }
+        }
+
+        [Fact]
+        public void EnterInAWidthBoxKeepsTheWidthANumber()
+        {
+            using (var form = new frmMain())
+            {
+                foreach (var edit in new[] { Tuple.Create(form.txtUpDown, form.lstFields), Tuple.Create(form.txtUpDown1, form.lstTreeFields) })
+                {
+                    ListViewItem field = edit.Item2.Items[0];
+                    field.SubItems[1].Text = "40";
+                    // BeginEditField opens the box on the field's width; the user then types over it.
+                    edit.Item1.Text = field.SubItems[1].Text;
+                    edit.Item1.Tag = 0;
+                    TextBox typed = edit.Item1.Controls.OfType<TextBox>().Single();
+                    typed.Text = "wide";
+                    Raise(edit.Item1, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("40", field.SubItems[1].Text);
+                    typed.Text = "150";
+                    Raise(edit.Item1, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("100", field.SubItems[1].Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void CheckForUpdatesSaysWhenItGetsNoUsableAnswer()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "dorvirel-update-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string previous = Environment.CurrentDirectory;
+            var captions = new List<string>();
+            // Closes the message box the check shows, noting its caption.
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { captions.Add(open.Text); open.Close(); }
+            };
+            using (var form = new frmMain())
+            {
+                try
+                {
+                    Environment.CurrentDirectory = folder;
+                    closer.Start();
+                    // The source holds no update address: the version alone names a file that is not here.
+                    Call(form, "CheckForUpdates", form.lnk_CheckUpdates, null);
+                    // A reply with fewer fields than a new version needs.
+                    File.WriteAllText(Path.Combine(folder, ProgramUtilities.ProgramInfo.ProductVersion), "0|setup.exe");
+                    Call(form, "CheckForUpdates", form.lnk_CheckUpdates, null);
+                    Assert.Equal(new[] { "PD backup 2011", "PD backup 2011" }, captions);
+                }
+                finally
+                {
+                    closer.Dispose();
+                    Environment.CurrentDirectory = previous;
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
         public void StartButtonRunsAScanToTheReportActions()
         {
             SynchronizationContext previous = SynchronizationContext.Current;
@@ -177,21 +275,39 @@ namespace DORVIREL.Tests
                 form.txt_lpaths.Text = Path.GetTempPath();
                 // OnMainFormLoad stops on a hidden string before it picks a date type; the user picks one.
                 form.DateTypeCombo.SelectedIndex = 0;
-                Raise(form.btn_Pic, "OnClick", EventArgs.Empty);
-                // While the run is active the button's next click offers to abort.
-                Assert.Equal("start", form.btn_Pic.Tag);
-                Assert.NotNull(form.Stats);
-                DateTime end = DateTime.Now.AddSeconds(20);
-                while (!"".Equals(form.btn_Pic.Tag) && DateTime.Now < end)
+                form.cmb_fmask.Text = "*.txt;*.doc";
+                form.cmb_fs.SelectedItem = "KB";
+                form.txt_size1.Text = "9";
+                form.txt_size2.Text = "10";
+                // An exclusion of the kind the settings store for files.
+                form.lst_Exclude.Items.Add("*.tmp").SubItems.Add("fileX");
+                Action run = () =>
                 {
-                    Action posted;
-                    if (context.Posted.TryTake(out posted, 10)) { posted(); }
-                    Application.DoEvents();
-                }
-                Assert.Equal("*** PROCESS COMPLETED ***", form.lblProgress.Text);
-                Assert.Equal("", form.btn_Pic.Tag);
+                    Raise(form.btn_Pic, "OnClick", EventArgs.Empty);
+                    // While the run is active the button's next click offers to abort.
+                    Assert.Equal("start", form.btn_Pic.Tag);
+                    Assert.NotNull(form.Stats);
+                    DateTime end = DateTime.Now.AddSeconds(20);
+                    while (!"".Equals(form.btn_Pic.Tag) && DateTime.Now < end)
+                    {
+                        Action posted;
+                        if (context.Posted.TryTake(out posted, 10)) { posted(); }
+                        Application.DoEvents();
+                    }
+                    Assert.Equal("*** PROCESS COMPLETED ***", form.lblProgress.Text);
+                    Assert.Equal("", form.btn_Pic.Tag);
+                };
+                run();
                 Assert.Same(form.cActions, form.cTab.SelectedTab);
                 Assert.False(form.pnlStatus.Visible);
+                // The scanner gets every part of the mask, and sizes compared as numbers.
+                Assert.Equal(new[] { "*.txt", "*.doc" }, Strings.Split(form.Stats.IncludeExtensions, StringLookup.GetString2(38880)));
+                Assert.Equal(9 * 1024.0, form.Stats.MinSize);
+                Assert.Equal(10 * 1024.0, form.Stats.MaxSize);
+                Assert.Equal("*.tmp", form.Stats.ExcludeExtensions);
+                form.lst_Exclude.Items.Clear();
+                run();
+                Assert.Equal("", form.Stats.ExcludeExtensions);
             }
             SynchronizationContext.SetSynchronizationContext(previous);
         }
