@@ -253,25 +253,25 @@ namespace DORVIREL
 				
 				pnlStatus.Visible = false;
 				
-				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26450), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26470), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26482), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26502), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777358)));
-				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26514), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
+				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26450), typeof(string));
+				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26470), typeof(string));
+				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26482), typeof(string));
+				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26502), typeof(double));
+				FilesDb.Columns.Add(Resources2.StringLookup.GetString2(26514), typeof(string));
 				
-				ErrorDb.Columns.Add(Resources2.StringLookup.GetString2(26534), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				ErrorDb.Columns.Add(Resources2.StringLookup.GetString2(26556), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				ErrorDb.Columns.Add(Resources2.StringLookup.GetString2(26578), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
+				ErrorDb.Columns.Add(Resources2.StringLookup.GetString2(26534), typeof(string));
+				ErrorDb.Columns.Add(Resources2.StringLookup.GetString2(26556), typeof(string));
+				ErrorDb.Columns.Add(Resources2.StringLookup.GetString2(26578), typeof(string));
 				
-				FieldsDb.Columns.Add(Resources2.StringLookup.GetString2(26596), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				FieldsDb.Columns.Add(Resources2.StringLookup.GetString2(26620), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777232)));
-				FieldsDb.Columns.Add(Resources2.StringLookup.GetString2(26634), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777223)));
+				FieldsDb.Columns.Add(Resources2.StringLookup.GetString2(26596), typeof(string));
+				FieldsDb.Columns.Add(Resources2.StringLookup.GetString2(26620), typeof(int));
+				FieldsDb.Columns.Add(Resources2.StringLookup.GetString2(26634), typeof(bool));
 				
-				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26654), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26674), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26686), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
-				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26706), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777358)));
-				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26718), Type.GetTypeFromHandle(Handles.HandleTable.ResolveTypeHandle(16777219)));
+				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26654), typeof(string));
+				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26674), typeof(string));
+				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26686), typeof(string));
+				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26706), typeof(double));
+				SummaryTable.Columns.Add(Resources2.StringLookup.GetString2(26718), typeof(string));
 				
 				PrintDocument1.DefaultPageSettings.Margins.Left = Conversions.ToInteger(Resources2.StringLookup.GetString2(26738));
 				PrintDocument1.DefaultPageSettings.Margins.Right = Conversions.ToInteger(Resources2.StringLookup.GetString2(26746));

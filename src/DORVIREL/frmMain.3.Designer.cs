@@ -90,7 +90,7 @@ namespace DORVIREL
 				string keyColumn = Resources2.StringLookup.GetString2(32348);
 				object[] lookupArgs = new object[] { RuntimeHelpers.GetObjectValue(fileRow[keyColumn]) };
 				bool[] copyBack = new bool[] { true };
-				object objectValue = NewLateBinding.LateGet(null, Type.GetTypeFromHandle(Handles.HandleTable.GetTypeHandle(16777338)), Resources2.StringLookup.GetString2(32334), lookupArgs, null, null, copyBack);
+				object objectValue = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(32334), lookupArgs, null, null, copyBack);
 				if (copyBack[0])
 				{
 					fileRow[keyColumn] = RuntimeHelpers.GetObjectValue(lookupArgs[0]);
@@ -374,7 +374,7 @@ namespace DORVIREL
 				string keyColumn = Resources2.StringLookup.GetString2(34230);
 				object[] lookupArgs = new object[] { RuntimeHelpers.GetObjectValue(fileRow[keyColumn]) };
 				bool[] copyBack = new bool[] { true };
-				object objectValue = NewLateBinding.LateGet(null, Type.GetTypeFromHandle(Handles.HandleTable.GetTypeHandle(16777338)), Resources2.StringLookup.GetString2(34216), lookupArgs, null, null, copyBack);
+				object objectValue = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(34216), lookupArgs, null, null, copyBack);
 				if (copyBack[0])
 				{
 					fileRow[keyColumn] = RuntimeHelpers.GetObjectValue(lookupArgs[0]);

@@ -225,7 +225,7 @@ namespace DORVIREL
                     // The argument is passed by reference. If the late-bound call writes it back,
                     // the new value is stored into the row's key column.
                     bool[] copyBack = new bool[] { true };
-                    object fileKey = NewLateBinding.LateGet(null, Type.GetTypeFromHandle(Handles.HandleTable.GetTypeHandle(16777338)), Resources2.StringLookup.GetString2(29720), arguments, null, null, copyBack);
+                    object fileKey = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(29720), arguments, null, null, copyBack);
                     if (copyBack[0])
                     {
                         fileRow[keyColumn] = RuntimeHelpers.GetObjectValue(arguments[0]);

@@ -13,18 +13,8 @@ namespace Handles
             switch (token)
             {
                 case 0x02000077: return typeof(AppHost.StartupApplication).TypeHandle;
-                case 0x0100007A: return typeof(Microsoft.VisualBasic.Strings).TypeHandle;
-                case 0x01000003: return typeof(string).TypeHandle;
-                case 0x0100008E: return typeof(double).TypeHandle;
-                case 0x01000010: return typeof(int).TypeHandle;
-                case 0x01000007: return typeof(bool).TypeHandle;
             }
             throw new ArgumentOutOfRangeException(nameof(token));
-        }
-
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return GetTypeHandle(token);
         }
     }
 }
