@@ -290,7 +290,7 @@ namespace Licensing
 
       internal static void SetTargetDate(object target, DateTime value)
       {
-         ((Settings.ConfigStore)target).VefDRecQb(value);
+         ((Settings.ConfigStore)target).set_Date(value);
       }
 
       internal static void SetTargetBoolFourth(object target, bool value)

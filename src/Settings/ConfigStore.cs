@@ -45,7 +45,7 @@ namespace Settings
         internal void set_Generation(int value) { Values["Generation"] = value; }
         internal void set_Attempts(int value) { Values["Attempts"] = value; }
         internal void set_Priority(int value) { Values["Priority"] = value; }
-        internal void VefDRecQb(DateTime value) { Values["Date"] = value; }
+        internal void set_Date(DateTime value) { Values["Date"] = value; }
         internal SortedList get_Entries() { return Entries; }
         internal void set_StoreKey(string value) { Values["StoreKey"] = value; }
         internal void set_ProfileName(string value) { Values["ProfileName"] = value; }
