@@ -142,7 +142,7 @@ namespace DORVIREL
 
 		private void OnSaveClick(object e, EventArgs m)
 		{
-			if (StringLookup.m0aCyQUOD(128))
+			if (StringLookup.GetGuardFlag(128))
 			{
 				// printStartRow picks the source: 1 writes the browser's HTML; any other value
 				// writes the rich text box as plain text.
@@ -229,7 +229,7 @@ namespace DORVIREL
 
 		private void OnReportTypeChanged(object e, EventArgs m)
 		{
-			if (StringLookup.m0aCyQUOD(132))
+			if (StringLookup.GetGuardFlag(132))
 			{
 				return;
 			}
@@ -290,7 +290,7 @@ namespace DORVIREL
 
 		private void OnBrowseFolderClick(object e, EventArgs m)
 		{
-			if (StringLookup.m0aCyQUOD(136))
+			if (StringLookup.GetGuardFlag(136))
 			{
 				return;
 			}
@@ -320,7 +320,7 @@ namespace DORVIREL
 		{
 			checked
 			{
-				if (StringLookup.m0aCyQUOD(140))
+				if (StringLookup.GetGuardFlag(140))
 				{
 					// EM_LINEFROMCHAR with -1 yields the zero-based line holding the caret, so the
 					// line removed is the one the caret sits on, not a selected range.
@@ -363,7 +363,7 @@ namespace DORVIREL
 
 		private void OnAddPathClick(object e, EventArgs m)
 		{
-			if (StringLookup.m0aCyQUOD(144))
+			if (StringLookup.GetGuardFlag(144))
 			{
 				return;
 			}

@@ -27,7 +27,7 @@ namespace Resources2
         /// Guard predicate. Its sites differ: 128 and 140 run their body when it is true, the
         /// others return when it is true, so each id answers the value that lets its body run.
         /// </summary>
-        internal static bool m0aCyQUOD(int id)
+        internal static bool GetGuardFlag(int id)
         {
             return id == 128 || id == 140;
         }
