@@ -30,7 +30,7 @@ namespace DORVIREL
             try
             {
                 formattedNumber = "";
-                if (printEndRow == 0)
+                if (sizeUnit == 0)
                 {
                     if (Operators.ConditionalCompareObjectGreaterEqual(size, 1073741824, false))
                     {
@@ -49,15 +49,15 @@ namespace DORVIREL
                         formattedNumber = Conversions.ToString(Operators.ConcatenateObject(Conversion.Fix(RuntimeHelpers.GetObjectValue(size)), " bytes"));
                     }
                 }
-                else if (printEndRow == 1)
+                else if (sizeUnit == 1)
                 {
                     formattedNumber = Strings.Format(Operators.DivideObject(size, 1024), "0") + " KB";
                 }
-                else if (printEndRow == 2)
+                else if (sizeUnit == 2)
                 {
                     formattedNumber = Strings.Format(Operators.DivideObject(Operators.DivideObject(size, 1024), 1024), "0") + " MB";
                 }
-                else if (printEndRow == 3)
+                else if (sizeUnit == 3)
                 {
                     formattedNumber = Strings.Format(Operators.DivideObject(Operators.DivideObject(Operators.DivideObject(size, 1024), 1024), 1024), "0") + " GB";
                 }
@@ -378,7 +378,7 @@ namespace DORVIREL
                 return;
             }
 
-            currentLineIndex = g;
+            editColumnIndex = g;
             selectedItem = ht.Item;
             txtUpDown.Parent = this;
             txtUpDown.Left = lstFields.Left + ht.SubItem.Bounds.Left + 3;
@@ -515,7 +515,7 @@ namespace DORVIREL
 
         private void PrintReport(object sender, EventArgs e)
         {
-            if (printStartRow == 1)
+            if (reportLayout == 1)
             {
                 WebBrowser1.Print();
             }
@@ -529,7 +529,7 @@ namespace DORVIREL
 
         private void ShowPrintPreview(object sender, EventArgs e)
         {
-            if (printStartRow == 1)
+            if (reportLayout == 1)
             {
                 WebBrowser1.ShowPrintPreviewDialog();
             }
@@ -555,7 +555,7 @@ namespace DORVIREL
 
         private void ShowPageSetup(object sender, EventArgs e)
         {
-            if (printStartRow == 1)
+            if (reportLayout == 1)
             {
                 WebBrowser1.ShowPageSetupDialog();
             }

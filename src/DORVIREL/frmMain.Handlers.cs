@@ -144,9 +144,9 @@ namespace DORVIREL
 		{
 			if (StringLookup.GetGuardFlag(128))
 			{
-				// printStartRow picks the source: 1 writes the browser's HTML; any other value
+				// reportLayout picks the source: 1 writes the browser's HTML; any other value
 				// writes the rich text box as plain text.
-				if (printStartRow == 1)
+				if (reportLayout == 1)
 				{
 					SaveFileDialog saveFileDialog = new SaveFileDialog();
 					saveFileDialog.DefaultExt = StringLookup.GetString2(27016);
@@ -166,7 +166,7 @@ namespace DORVIREL
 					saveFileDialog.Dispose();
 					return;
 				}
-				if (printStartRow == 2)
+				if (reportLayout == 2)
 				{
 					SaveFileDialog saveFileDialog2 = new SaveFileDialog();
 					saveFileDialog2.DefaultExt = StringLookup.GetString2(27148);

@@ -227,7 +227,7 @@ namespace DORVIREL
 							else if (Operators.ConditionalCompareObjectEqual(columnName, Resources2.StringLookup.GetString2(33244), false))
 							{
 								DateTime fileDate = Conversions.ToDate(rows[rowIndex][Resources2.StringLookup.GetString2(33266)]);
-								reportBuilder.Append(Resources2.StringLookup.GetString2(33286) + fileDate.ToString(dateFormat2) + Resources2.StringLookup.GetString2(33298));
+								reportBuilder.Append(Resources2.StringLookup.GetString2(33286) + fileDate.ToString(dateFormat) + Resources2.StringLookup.GetString2(33298));
 							}
 							else if (Operators.ConditionalCompareObjectEqual(columnName, Resources2.StringLookup.GetString2(33312), false))
 							{

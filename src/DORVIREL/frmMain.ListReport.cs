@@ -353,9 +353,9 @@ namespace DORVIREL
                             else if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateIndexGet(field, new object[] { 0 }, null), Resources2.StringLookup.GetString2(30354), false))
                             {
                                 DateTime fileTime = Conversions.ToDate(rows[rowIndex][Resources2.StringLookup.GetString2(30376)]);
-                                // The two date columns use different formats: one uses dateFormat2
+                                // The two date columns use different formats: one uses dateFormat
                                 // and the other uses a fixed format string.
-                                line = Conversions.ToString(Operators.AddObject(line, FormatBracketed(fileTime.ToString(dateFormat2), Conversions.ToInteger(NewLateBinding.LateIndexGet(field, new object[] { 1 }, null)))));
+                                line = Conversions.ToString(Operators.AddObject(line, FormatBracketed(fileTime.ToString(dateFormat), Conversions.ToInteger(NewLateBinding.LateIndexGet(field, new object[] { 1 }, null)))));
                             }
                             else if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateIndexGet(field, new object[] { 0 }, null), Resources2.StringLookup.GetString2(30396), false))
                             {

@@ -81,10 +81,10 @@ public partial class frmMain : global::System.Windows.Forms.Form
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34494), false))
                         {
-                            // This date uses the user-chosen dateFormat2. The next date field uses
+                            // This date uses the user-chosen dateFormat. The next date field uses
                             // a fixed format string instead.
                             DateTime DateTemp = Conversions.ToDate(e[i][Resources2.StringLookup.GetString2(34516)]);
-                            Temp = Temp + Resources2.StringLookup.GetString2(34536) + DateTemp.ToString(dateFormat2) + Resources2.StringLookup.GetString2(34542);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34536) + DateTemp.ToString(dateFormat) + Resources2.StringLookup.GetString2(34542);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34550), false))
                         {

@@ -56,10 +56,10 @@ namespace DORVIREL
 						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 					}
-					// isPrinting holds the subfolder choice and is passed by reference to
+					// includeSubfolders is passed by reference to
 					// FileScanner.Scan for every folder.
-					this.isPrinting=this.chkSubFolders.Checked;
-					if (this.isPrinting)
+					this.includeSubfolders=this.chkSubFolders.Checked;
+					if (this.includeSubfolders)
 					{
 						// With subfolders on, a folder under another chosen folder would be
 						// scanned twice. Each path gets a trailing backslash so "C:\A\" does not
@@ -118,8 +118,8 @@ namespace DORVIREL
 					}
 					// Each ";" part is a file mask; ScanFolders hands them all to the scanner. For
 					// example, "*.txt;*.doc" scans both.
-					this.excludedExtensions=Strings.Split(this.cmb_fmask.Text, ";", checked((int)(-1)), CompareMethod.Binary);
-					this.reportStyle=checked((byte)this.DateTypeCombo.SelectedIndex);
+					this.fileMasks=Strings.Split(this.cmb_fmask.Text, ";", checked((int)(-1)), CompareMethod.Binary);
+					this.dateType=checked((byte)this.DateTypeCombo.SelectedIndex);
 					this.filterFromDate=this.cmb_date1.Value;
 					this.filterToDate=this.cmb_date2.Value;
 					// The limits are compared as numbers; an upper limit not above the lower one is
@@ -191,7 +191,7 @@ namespace DORVIREL
 							text=text+this.lst_Exclude.Items[j].Text.Replace("*", "")+"|";
 						}
 					}
-					this.fileMask=text;
+					this.excludedFolders=text;
 					text=string.Empty;
 					int num6=0;
 					int num7=checked(this.lst_Exclude.Items.Count-1);
@@ -204,10 +204,10 @@ namespace DORVIREL
 					}
 					// File exclusions are joined without the trailing "|". When there are none,
 					// the list is empty, whatever the previous run had.
-					this.dateFormat=string.Empty;
+					this.excludedFiles=string.Empty;
 					if (Strings.Len(text)>0)
 					{
-						this.dateFormat=text.Remove(text.LastIndexOf("|"));
+						this.excludedFiles=text.Remove(text.LastIndexOf("|"));
 					}
 					this.ExcludedValues.Clear();
 					int num8=0;
@@ -238,44 +238,44 @@ namespace DORVIREL
 					this.WebBrowser1.Visible=false;
 					this.IsCancelled=false;
 					this.SourceText=this.txt_lpaths.Text;
-					// printStartRow holds the report layout index (0–4), which picks the builder
-					// in GenerateReport. printEndRow holds the size unit index.
-					this.printStartRow=checked((short)this.cmbReport.SelectedIndex);
-					this.printEndRow=checked((short)this.cmbSizeIn.SelectedIndex);
+					// reportLayout (0–4) picks the builder in GenerateReport; sizeUnit (0–3)
+					// picks the unit FormatFileSize writes sizes in.
+					this.reportLayout=checked((short)this.cmbReport.SelectedIndex);
+					this.sizeUnit=checked((short)this.cmbSizeIn.SelectedIndex);
 					string text2=this.cmbDateFormat.Text;
 					// Maps the display mask to a .NET format string. Any text not listed falls
 					// back to "d-MMM-yy".
 					if (Operators.CompareString(text2, "dd/mm/yyyy h:mm am/pm", false)==0)
 					{
-						this.dateFormat2="dd/MM/yyyy hh:mm tt";
+						this.dateFormat="dd/MM/yyyy hh:mm tt";
 					}
 					else if (Operators.CompareString(text2, "dd-mmm-yy", false)==0)
 					{
-						this.dateFormat2="dd-MMM-yy";
+						this.dateFormat="dd-MMM-yy";
 					}
 					else if (Operators.CompareString(text2, "dd-mmm-yyyy", false)==0)
 					{
-						this.dateFormat2="dd-MMM-yyyy";
+						this.dateFormat="dd-MMM-yyyy";
 					}
 					else if (Operators.CompareString(text2, "yyyy-mm-dd", false)==0)
 					{
-						this.dateFormat2="yyyy-MM-dd";
+						this.dateFormat="yyyy-MM-dd";
 					}
 					else if (Operators.CompareString(text2, "yyyy-mm-dd h:mm am/pm", false)==0)
 					{
-						this.dateFormat2="yyyy-MM-dd hh:mm tt";
+						this.dateFormat="yyyy-MM-dd hh:mm tt";
 					}
 					else if (Operators.CompareString(text2, "dddd, dd-mmm-yyyy", false)==0)
 					{
-						this.dateFormat2="dddd, dd-MMM-yyyy";
+						this.dateFormat="dddd, dd-MMM-yyyy";
 					}
 					else if (Operators.CompareString(text2, "h:mm am/pm", false)==0)
 					{
-						this.dateFormat2="hh:mm tt";
+						this.dateFormat="hh:mm tt";
 					}
 					else
 					{
-						this.dateFormat2="d-MMM-yy";
+						this.dateFormat="d-MMM-yy";
 					}
 					this.reportBuilder.Clear();
 					this.csvBuilder.Clear();
@@ -371,14 +371,14 @@ namespace DORVIREL
 		{
 			// The mask parts are joined again with the scanner's own separator. An empty mask never
 			// gets here, because it was replaced with "*.*".
-			this.Stats.IncludeExtensions=Strings.Join(this.excludedExtensions, Resources2.StringLookup.GetString2(38880));
-			this.Stats.DateFilterMode=Conversions.ToString(this.reportStyle);
+			this.Stats.IncludeExtensions=Strings.Join(this.fileMasks, Resources2.StringLookup.GetString2(38880));
+			this.Stats.DateFilterMode=Conversions.ToString(this.dateType);
 			this.Stats.MinDate=this.filterFromDate;
 			this.Stats.MaxDate=this.filterToDate;
 			this.Stats.MinSize=this.minFileSize;
 			this.Stats.MaxSize=this.maxFileSize;
-			this.Stats.ExcludeFolders=this.fileMask;
-			this.Stats.ExcludeExtensions=this.dateFormat;
+			this.Stats.ExcludeFolders=this.excludedFolders;
+			this.Stats.ExcludeExtensions=this.excludedFiles;
 			this.Stats.IncludeHidden=false;
 			this.Stats.IgnoreSysFolders=true;
 			this.Stats.UseDefaultExclusions=true;
@@ -408,7 +408,7 @@ namespace DORVIREL
 							string path=Conversions.ToString(folder);
 							// Runs synchronously per folder. A failure is logged as error 403, and
 							// the loop goes on with the next folder.
-							scanner.Scan(ref path, ref this.isPrinting);
+							scanner.Scan(ref path, ref this.includeSubfolders);
 							folder=path;
 						}
 					}
@@ -436,7 +436,7 @@ namespace DORVIREL
 		{
 			// Folder rows are added only for layouts 3 and 4. They have the folder as their path,
 			// an empty date and zero length.
-			if (this.printStartRow==3 | this.printStartRow==4)
+			if (this.reportLayout==3 | this.reportLayout==4)
 			{
 				this.dtrRow=this.FilesDb.NewRow();
 				this.dtrRow["FileName"]=e;
@@ -455,7 +455,7 @@ namespace DORVIREL
 				this.Stats.Cancel();
 			}
 			// Layout 4 skips file rows, so FilesDb holds folder rows only.
-			if (this.printStartRow!=4)
+			if (this.reportLayout!=4)
 			{
 				this.dtrRow=this.FilesDb.NewRow();
 				this.dtrRow["FullPath"]=m+e;
@@ -489,23 +489,23 @@ namespace DORVIREL
 		}
 		private void GenerateReport(object e, DoWorkEventArgs m)
 		{
-			if (this.printStartRow==0)
+			if (this.reportLayout==0)
 			{
 				this.BuildReport();
 			}
-			else if (this.printStartRow==1)
+			else if (this.reportLayout==1)
 			{
 				this.BuildReport2();
 			}
-			else if (this.printStartRow==2)
+			else if (this.reportLayout==2)
 			{
 				this.ExportCsvReport();
 			}
-			else if (this.printStartRow==3)
+			else if (this.reportLayout==3)
 			{
 				this.BuildReportText();
 			}
-			else if (this.printStartRow==4)
+			else if (this.reportLayout==4)
 			{
 				this.WriteFileNames();
 			}
@@ -520,7 +520,7 @@ namespace DORVIREL
 				this.reportBuilder.Append("Sorry! There are too many files in source directory(s). Program only scans up to 30,000 files in each directory.");
 			}
 			// Layout 1 is shown as HTML in the browser; every other layout goes to the text box.
-			if (this.printStartRow==1)
+			if (this.reportLayout==1)
 			{
 				this.WebBrowser1.DocumentText=this.reportBuilder.ToString();
 				this.WebBrowser1.Visible=true;

@@ -291,12 +291,12 @@ namespace DORVIREL
         /// between items so that cancelling stops at a clean point.
         /// </summary>
         private bool IsCancelled;
-        private string[] excludedExtensions;
+        private string[] fileMasks;
         /// <summary>
         /// Stored as a byte, so only values 0 to 255 fit. It picks which file date the
         /// filterFromDate..filterToDate range is tested against.
         /// </summary>
-        private byte reportStyle;
+        private byte dateType;
         private DateTime filterFromDate;
         private DateTime filterToDate;
         /// <summary>
@@ -306,21 +306,21 @@ namespace DORVIREL
         /// </summary>
         private double minFileSize;
         private double maxFileSize;
-        private string fileMask;
-        private string dateFormat;
-        private short printStartRow;
+        private string excludedFolders;
+        private string excludedFiles;
+        private short reportLayout;
         private string SortExpression;
         private string SourceText;
         private short caseMode;
-        private short printEndRow;
-        private string dateFormat2;
+        private short sizeUnit;
+        private string dateFormat;
         /// <summary>
         /// reportBuilder and csvBuilder are built together from the same rows, so both must be reset
         /// before a new report, or output from the previous scan carries over.
         /// </summary>
         private StringBuilder reportBuilder;
         private StringBuilder csvBuilder;
-        private bool isPrinting;
+        private bool includeSubfolders;
         /// <summary>
         /// An untyped list that holds the lower-cased names of the lst_Exclude entries marked noView.
         /// Adding the same name twice is not prevented here.
@@ -344,10 +344,10 @@ namespace DORVIREL
         public const int EM_LINEFROMCHAR = 201;
 
         /// <summary>
-        /// currentLineIndex and selectedItem record the lstFields cell being edited; printCharIndex
+        /// editColumnIndex and selectedItem record the lstFields cell being edited; printCharIndex
         /// is the first character of rBox not yet printed.
         /// </summary>
-        private int currentLineIndex;
+        private int editColumnIndex;
         private ListViewItem selectedItem;
         private int printCharIndex;
 

@@ -68,7 +68,7 @@ namespace DORVIREL.Tests
         {
             using (var form = new frmMain())
             {
-                FieldInfo unit = typeof(frmMain).GetField("printEndRow", Any);
+                FieldInfo unit = typeof(frmMain).GetField("sizeUnit", Any);
                 Func<object, object> format = size => Call(form, "FormatFileSize", size);
                 unit.SetValue(form, (short)0);
                 Assert.Equal("512 bytes", format(512.0));
@@ -181,7 +181,7 @@ namespace DORVIREL.Tests
                 form.FieldsDb.Columns.Add("Width", typeof(int));
                 form.FieldsDb.Columns.Add("Shown", typeof(bool));
                 foreach (ListViewItem field in form.lstTreeFields.Items) { form.FieldsDb.Rows.Add(field.Text, 30, true); }
-                typeof(frmMain).GetField("printStartRow", Any).SetValue(form, (short)3);
+                typeof(frmMain).GetField("reportLayout", Any).SetValue(form, (short)3);
                 typeof(frmMain).GetField("SourceText", Any).SetValue(form, @"C:\A");
                 form.Stats = new FileScanner();
                 var pathFound = (FileScanner.PathFoundHandler)typeof(FileScanner).GetField("PathFound", Any).GetValue(form.Stats);
