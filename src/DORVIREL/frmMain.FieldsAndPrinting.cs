@@ -200,7 +200,7 @@ namespace DORVIREL
             }
         }
 
-        private void AddExcludeEntry(object sender, EventArgs e)
+        private void AddExcludeFile(object sender, EventArgs e)
         {
             ListViewItem i;
             string n = Interaction.InputBox("Enter File Name", Application.ProductName, "", -1, -1);

@@ -18,7 +18,7 @@ namespace DORVIREL
 {
 	public partial class frmMain : Form
 	{
-		private void OnTopAreaMouseDown(object e, MouseEventArgs m)
+		private void OnTitleDoubleClick(object e, MouseEventArgs m)
 		{
 			Point location = m.Location;
 			checked
@@ -88,7 +88,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void ToggleButtonImageA(object e, EventArgs m)
+		private void OnScanButtonMouseEnter(object e, EventArgs m)
 		{
 			if (Operators.ConditionalCompareObjectEqual(btn_Pic.Tag, StringLookup.GetString2(26790), false))
 			{
@@ -100,7 +100,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void ToggleButtonImageB(object e, EventArgs m)
+		private void OnScanButtonMouseLeave(object e, EventArgs m)
 		{
 			if (Operators.ConditionalCompareObjectEqual(btn_Pic.Tag, StringLookup.GetString2(26806), false))
 			{
@@ -194,12 +194,12 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnHelpLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+		private void OnBuyNowLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
 		{
 			ProgramUtilities.ProgramInfo.OpenLink();
 		}
 
-		private void OnAboutClick(object e, EventArgs m)
+		private void OnBuyClick(object e, EventArgs m)
 		{
 			ProgramUtilities.ProgramInfo.OpenLink();
 		}
@@ -361,7 +361,7 @@ namespace DORVIREL
 			txt_lpaths.Text = "";
 		}
 
-		private void OnAddPathClick(object e, EventArgs m)
+		private void OnPastePathClick(object e, EventArgs m)
 		{
 			if (StringLookup.GetGuardFlag(144))
 			{

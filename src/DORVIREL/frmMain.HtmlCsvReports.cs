@@ -11,7 +11,7 @@ namespace DORVIREL
 	public partial class frmMain : Form
 	{
 
-		private void BuildReport2()
+		private void BuildHtmlReport()
 		{
 			string previousFolder;
 			short fieldCount;

@@ -23,7 +23,7 @@ namespace DORVIREL
 			MouseDown += new MouseEventHandler(OnTitleMouseDown);
 			MouseMove += new MouseEventHandler(OnFormMouseMove);
 			MouseUp += new MouseEventHandler(OnFormMouseUp);
-			MouseDoubleClick += new MouseEventHandler(OnTopAreaMouseDown);
+			MouseDoubleClick += new MouseEventHandler(OnTitleDoubleClick);
 			FilesDb = new DataTable();
 			ErrorDb = new DataTable();
 			FieldsDb = new DataTable();
@@ -137,7 +137,7 @@ namespace DORVIREL
 			get { return _btn_lPaste; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler eventHandler = this.OnAddPathClick;
+				EventHandler eventHandler = this.OnPastePathClick;
 				if (_btn_lPaste != null) { _btn_lPaste.Click -= eventHandler; }
 				_btn_lPaste = value;
 				if (_btn_lPaste != null) { _btn_lPaste.Click += eventHandler; }
@@ -245,7 +245,7 @@ namespace DORVIREL
 			get { return _bAddFiles; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler eventHandler = this.AddExcludeEntry;
+				EventHandler eventHandler = this.AddExcludeFile;
 				if (_bAddFiles != null) { _bAddFiles.Click -= eventHandler; }
 				_bAddFiles = value;
 				if (_bAddFiles != null) { _bAddFiles.Click += eventHandler; }
@@ -302,8 +302,8 @@ namespace DORVIREL
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				EventHandler eventHandler = this.StartScan;
-				EventHandler mouseEnterHandler = this.ToggleButtonImageA;
-				EventHandler mouseLeaveHandler = this.ToggleButtonImageB;
+				EventHandler mouseEnterHandler = this.OnScanButtonMouseEnter;
+				EventHandler mouseLeaveHandler = this.OnScanButtonMouseLeave;
 				if (_btn_Pic != null) { _btn_Pic.Click -= eventHandler; _btn_Pic.MouseEnter -= mouseEnterHandler; _btn_Pic.MouseLeave -= mouseLeaveHandler; }
 				_btn_Pic = value;
 				if (_btn_Pic != null) { _btn_Pic.Click += eventHandler; _btn_Pic.MouseEnter += mouseEnterHandler; _btn_Pic.MouseLeave += mouseLeaveHandler; }
@@ -366,7 +366,7 @@ namespace DORVIREL
 			get { return _lnk_BuyNow; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				LinkLabelLinkClickedEventHandler linkLabelLinkClickedEventHandler = this.OnHelpLinkClicked;
+				LinkLabelLinkClickedEventHandler linkLabelLinkClickedEventHandler = this.OnBuyNowLinkClicked;
 				if (_lnk_BuyNow != null) { _lnk_BuyNow.LinkClicked -= linkLabelLinkClickedEventHandler; }
 				_lnk_BuyNow = value;
 				if (_lnk_BuyNow != null) { _lnk_BuyNow.LinkClicked += linkLabelLinkClickedEventHandler; }
@@ -376,7 +376,7 @@ namespace DORVIREL
 			get { return _lnkBuy; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
-				EventHandler eventHandler = this.OnAboutClick;
+				EventHandler eventHandler = this.OnBuyClick;
 				if (_lnkBuy != null) { _lnkBuy.Click -= eventHandler; }
 				_lnkBuy = value;
 				if (_lnkBuy != null) { _lnkBuy.Click += eventHandler; }

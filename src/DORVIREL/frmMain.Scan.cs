@@ -495,7 +495,7 @@ namespace DORVIREL
 			}
 			else if (this.reportLayout==1)
 			{
-				this.BuildReport2();
+				this.BuildHtmlReport();
 			}
 			else if (this.reportLayout==2)
 			{
