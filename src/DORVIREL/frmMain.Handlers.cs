@@ -18,9 +18,9 @@ namespace DORVIREL
 {
 	public partial class frmMain : Form
 	{
-		private void OnTitleDoubleClick(object e, MouseEventArgs m)
+		private void OnTitleDoubleClick(object sender, MouseEventArgs e)
 		{
-			Point location = m.Location;
+			Point location = e.Location;
 			checked
 			{
 				// Only presses in the top 35 pixels act as the title strip.
@@ -31,7 +31,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnTitleMouseDown(object e, MouseEventArgs m)
+		private void OnTitleMouseDown(object sender, MouseEventArgs e)
 		{
 			checked
 			{
@@ -50,7 +50,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnFormMouseMove(object e, MouseEventArgs m)
+		private void OnFormMouseMove(object sender, MouseEventArgs e)
 		{
 			checked
 			{
@@ -62,22 +62,22 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnFormMouseUp(object e, MouseEventArgs m)
+		private void OnFormMouseUp(object sender, MouseEventArgs e)
 		{
 			isDragging = false;
 		}
 
-		private void OnExitClick(object e, EventArgs m)
+		private void OnExitClick(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		private void OnMinimizeClick(object e, EventArgs m)
+		private void OnMinimizeClick(object sender, EventArgs e)
 		{
 			WindowState = FormWindowState.Minimized;
 		}
 
-		private void ApplyLocationsMinimumSize(object e, EventArgs m)
+		private void ApplyLocationsMinimumSize(object sender, EventArgs e)
 		{
 			checked
 			{
@@ -88,7 +88,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnScanButtonMouseEnter(object e, EventArgs m)
+		private void OnScanButtonMouseEnter(object sender, EventArgs e)
 		{
 			if (Operators.ConditionalCompareObjectEqual(btn_Pic.Tag, StringLookup.GetString2(26790), false))
 			{
@@ -100,7 +100,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnScanButtonMouseLeave(object e, EventArgs m)
+		private void OnScanButtonMouseLeave(object sender, EventArgs e)
 		{
 			if (Operators.ConditionalCompareObjectEqual(btn_Pic.Tag, StringLookup.GetString2(26806), false))
 			{
@@ -112,14 +112,14 @@ namespace DORVIREL
 			}
 		}
 
-		private void UpdateProgressLabels(object e, EventArgs m)
+		private void UpdateProgressLabels(object sender, EventArgs e)
 		{
 			this.lblProgress.Text = StatusText;
 			lblTotFiles1.Text = StringLookup.GetString2(26822) + Conversions.ToString(Stats.FileCount);
 			lblTotFolders1.Text = StringLookup.GetString2(26854) + Conversions.ToString(Stats.FolderCount);
 		}
 
-		private void OnActivateLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+		private void OnActivateLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			frmActivate frmActivate = new frmActivate();
 			// The activation form is modal, so Dispose runs only after it closes.
@@ -127,7 +127,7 @@ namespace DORVIREL
 			frmActivate.Dispose();
 		}
 
-		private void OnResetClick(object e, EventArgs m)
+		private void OnResetClick(object sender, EventArgs e)
 		{
 			// DefaultButton2 makes No the default, so pressing Enter keeps the report.
 			if (Interaction.MsgBox(StringLookup.GetString2(26890), MsgBoxStyle.YesNo | MsgBoxStyle.DefaultButton2, StringLookup.GetString2(26972)) == MsgBoxResult.Yes)
@@ -140,7 +140,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnSaveClick(object e, EventArgs m)
+		private void OnSaveClick(object sender, EventArgs e)
 		{
 			if (StringLookup.GetGuardFlag(128))
 			{
@@ -194,17 +194,17 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnBuyNowLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+		private void OnBuyNowLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			ProgramUtilities.ProgramInfo.OpenLink();
 		}
 
-		private void OnBuyClick(object e, EventArgs m)
+		private void OnBuyClick(object sender, EventArgs e)
 		{
 			ProgramUtilities.ProgramInfo.OpenLink();
 		}
 
-		private void OnDateTypeChanged(object e, EventArgs m)
+		private void OnDateTypeChanged(object sender, EventArgs e)
 		{
 			// Index 0 turns date filtering off, so both date pickers are disabled.
 			if (DateTypeCombo.SelectedIndex == 0)
@@ -217,7 +217,7 @@ namespace DORVIREL
 			cmb_date2.Enabled = true;
 		}
 
-		private void OnExcludeItemsAction(object e, EventArgs m)
+		private void OnExcludeItemsAction(object sender, EventArgs e)
 		{
 			// Each selected item gets a parameterless late-bound call by name; an item lacking
 			// that member throws at run time.
@@ -227,7 +227,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnReportTypeChanged(object e, EventArgs m)
+		private void OnReportTypeChanged(object sender, EventArgs e)
 		{
 			if (StringLookup.GetGuardFlag(132))
 			{
@@ -288,7 +288,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnBrowseFolderClick(object e, EventArgs m)
+		private void OnBrowseFolderClick(object sender, EventArgs e)
 		{
 			if (StringLookup.GetGuardFlag(136))
 			{
@@ -316,7 +316,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnRemovePathClick(object e, EventArgs m)
+		private void OnRemovePathClick(object sender, EventArgs e)
 		{
 			checked
 			{
@@ -356,12 +356,12 @@ namespace DORVIREL
 			}
 		}
 
-		private void OnClearPathsClick(object e, EventArgs m)
+		private void OnClearPathsClick(object sender, EventArgs e)
 		{
 			txt_lpaths.Text = "";
 		}
 
-		private void OnPastePathClick(object e, EventArgs m)
+		private void OnPastePathClick(object sender, EventArgs e)
 		{
 			if (StringLookup.GetGuardFlag(144))
 			{

@@ -14,11 +14,11 @@ namespace DORVIREL;
 
 public partial class frmMain : global::System.Windows.Forms.Form
 {
-        private void WriteRecords(global::System.Data.DataRow[] e)
+        private void WriteRecords(global::System.Data.DataRow[] rows)
         {
             short count = default;
             bool Rec_b = true;
-            int loopto = e.Length - 1;
+            int loopto = rows.Length - 1;
             for (int i = 0; i <= loopto; i++)
             {
                 string Temp = string.Empty;
@@ -37,7 +37,7 @@ public partial class frmMain : global::System.Windows.Forms.Form
                         || Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34306), false)
                         || Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34320), false))
                     {
-                        LoadAudioTags(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34338)]));
+                        LoadAudioTags(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34338)]));
                         break;
                     }
                 }
@@ -73,47 +73,47 @@ public partial class frmMain : global::System.Windows.Forms.Form
                         {
                             // The name is wrapped in double quotes before its separator is
                             // appended.
-                            Temp = Conversions.ToString(Operators.AddObject(Temp, Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject('"', e[i][Resources2.StringLookup.GetString2(34420)]), '"'), Resources2.StringLookup.GetString2(34440))));
+                            Temp = Conversions.ToString(Operators.AddObject(Temp, Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject('"', rows[i][Resources2.StringLookup.GetString2(34420)]), '"'), Resources2.StringLookup.GetString2(34440))));
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34446), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34468) + FormatFileSize(RuntimeHelpers.GetObjectValue(e[i][Resources2.StringLookup.GetString2(34474)])) + Resources2.StringLookup.GetString2(34486);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34468) + FormatFileSize(RuntimeHelpers.GetObjectValue(rows[i][Resources2.StringLookup.GetString2(34474)])) + Resources2.StringLookup.GetString2(34486);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34494), false))
                         {
                             // This date uses the user-chosen dateFormat. The next date field uses
                             // a fixed format string instead.
-                            DateTime DateTemp = Conversions.ToDate(e[i][Resources2.StringLookup.GetString2(34516)]);
+                            DateTime DateTemp = Conversions.ToDate(rows[i][Resources2.StringLookup.GetString2(34516)]);
                             Temp = Temp + Resources2.StringLookup.GetString2(34536) + DateTemp.ToString(dateFormat) + Resources2.StringLookup.GetString2(34542);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34550), false))
                         {
-                            DateTime DateTemp = Conversions.ToDate(e[i][Resources2.StringLookup.GetString2(34572)]);
+                            DateTime DateTemp = Conversions.ToDate(rows[i][Resources2.StringLookup.GetString2(34572)]);
                             Temp = Temp + Resources2.StringLookup.GetString2(34592) + DateTemp.ToString(Resources2.StringLookup.GetString2(34598)) + Resources2.StringLookup.GetString2(34612);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34620), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34638) + GetFileVersion(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34644)])) + Resources2.StringLookup.GetString2(34664);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34638) + GetFileVersion(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34644)])) + Resources2.StringLookup.GetString2(34664);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34672), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34694) + GetFileProperty(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34700)])) + Resources2.StringLookup.GetString2(34720);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34694) + GetFileProperty(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34700)])) + Resources2.StringLookup.GetString2(34720);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34728), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34742) + GetFileOwner(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34748)])) + Resources2.StringLookup.GetString2(34768);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34742) + GetFileOwner(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34748)])) + Resources2.StringLookup.GetString2(34768);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34776), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34790) + ComputeCrc32(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34796)])) + Resources2.StringLookup.GetString2(34816);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34790) + ComputeCrc32(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34796)])) + Resources2.StringLookup.GetString2(34816);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34824), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34834) + GetMD5(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34840)])) + Resources2.StringLookup.GetString2(34860);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34834) + GetMD5(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34840)])) + Resources2.StringLookup.GetString2(34860);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34868), false))
                         {
-                            Temp = Temp + Resources2.StringLookup.GetString2(34880) + ComputeSha1(Conversions.ToString(e[i][Resources2.StringLookup.GetString2(34886)])) + Resources2.StringLookup.GetString2(34906);
+                            Temp = Temp + Resources2.StringLookup.GetString2(34880) + ComputeSha1(Conversions.ToString(rows[i][Resources2.StringLookup.GetString2(34886)])) + Resources2.StringLookup.GetString2(34906);
                         }
                         else if (Operators.ConditionalCompareObjectEqual(fieldName, Resources2.StringLookup.GetString2(34914), false))
                         {

@@ -23,7 +23,7 @@ namespace DORVIREL
 		/// active; any other tag, including the empty tag set when the report is shown, begins a
 		/// new run.
 		/// </summary>
-		private void StartScan(object e, EventArgs m)
+		private void StartScan(object sender, EventArgs e)
 		{
 			if (Operators.ConditionalCompareObjectEqual(this.btn_Pic.Tag, "start", false))
 			{
@@ -367,7 +367,7 @@ namespace DORVIREL
 			}
 		}
 
-		private void ScanFolders(object e, DoWorkEventArgs m)
+		private void ScanFolders(object sender, DoWorkEventArgs e)
 		{
 			// The mask parts are joined again with the scanner's own separator. An empty mask never
 			// gets here, because it was replaced with "*.*".
@@ -385,7 +385,7 @@ namespace DORVIREL
 			IEnumerator enumerator=default(IEnumerator);
 			try
 			{
-				enumerator=((IEnumerable)m.Argument).GetEnumerator();
+				enumerator=((IEnumerable)e.Argument).GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					object folder=RuntimeHelpers.GetObjectValue(enumerator.Current);
@@ -432,21 +432,21 @@ namespace DORVIREL
 				}
 			}
 		}
-		private void AddFolderRow(ref string e)
+		private void AddFolderRow(ref string path)
 		{
 			// Folder rows are added only for layouts 3 and 4. They have the folder as their path,
 			// an empty date and zero length.
 			if (this.reportLayout==3 | this.reportLayout==4)
 			{
 				this.dtrRow=this.FilesDb.NewRow();
-				this.dtrRow["FileName"]=e;
-				this.dtrRow["FilePath"]=e;
+				this.dtrRow["FileName"]=path;
+				this.dtrRow["FilePath"]=path;
 				this.dtrRow["LastWriteTime"]="";
 				this.dtrRow["Length"]=0;
 				this.FilesDb.Rows.Add(this.dtrRow);
 			}
 		}
-		private void AddFileRecord(ref string e, ref string m, ref double @as, ref DateTime by)
+		private void AddFileRecord(ref string fileName, ref string folder, ref double size, ref DateTime date)
 		{
 			// A pending abort is passed to the scanner from here, because this handler runs on
 			// each file found.
@@ -458,36 +458,36 @@ namespace DORVIREL
 			if (this.reportLayout!=4)
 			{
 				this.dtrRow=this.FilesDb.NewRow();
-				this.dtrRow["FullPath"]=m+e;
-				this.dtrRow["FilePath"]=m;
-				this.dtrRow["FileName"]=e;
-				this.dtrRow["LastWriteTime"]=by;
-				this.dtrRow["Length"]=@as;
+				this.dtrRow["FullPath"]=folder+fileName;
+				this.dtrRow["FilePath"]=folder;
+				this.dtrRow["FileName"]=fileName;
+				this.dtrRow["LastWriteTime"]=date;
+				this.dtrRow["Length"]=size;
 				this.FilesDb.Rows.Add(this.dtrRow);
-				this.StatusText=m;
+				this.StatusText=folder;
 			}
 		}
-		private string GetNameAfterLastSeparator(string e)
+		private string GetNameAfterLastSeparator(string text)
 		{
 			// Returns the text after the last "|", or "" when there is no "|". For example,
 			// "a|b|c" gives "c".
-			int num=Strings.InStrRev(e, "|", -1, CompareMethod.Binary);
+			int num=Strings.InStrRev(text, "|", -1, CompareMethod.Binary);
 			if (num==0)
 			{
 				return "";
 			}
-			return Strings.Mid(e, checked(num+1));
+			return Strings.Mid(text, checked(num+1));
 		}
-		private void RecordCurrentFolder(ref string e, ref string m, ref double @as, ref DateTime by)
+		private void RecordCurrentFolder(ref string fileName, ref string folder, ref double size, ref DateTime date)
 		{
-			this.StatusText=m;
+			this.StatusText=folder;
 		}
-		private void OnScanCompleted(object e, RunWorkerCompletedEventArgs m)
+		private void OnScanCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			this.lblProgress.Text="Please wait"+Conversions.ToString(this.FilesDb.Rows.Count);
 			this.BackgroundWorker2.RunWorkerAsync();
 		}
-		private void GenerateReport(object e, DoWorkEventArgs m)
+		private void GenerateReport(object sender, DoWorkEventArgs e)
 		{
 			if (this.reportLayout==0)
 			{
@@ -510,7 +510,7 @@ namespace DORVIREL
 				this.WriteFileNames();
 			}
 		}
-		private void ShowReport(object e, RunWorkerCompletedEventArgs m)
+		private void ShowReport(object sender, RunWorkerCompletedEventArgs e)
 		{
 			// A cancelled run replaces whatever was built with a fixed message.
 			if (this.IsCancelled)
