@@ -9,10 +9,10 @@ namespace AppHost {
         [global::System.STAThreadAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         [global::System.Diagnostics.DebuggerHidden()]
-        internal static void Main(string[] e) {
+        internal static void Main(string[] args) {
             global::System.ComponentModel.LicenseManager.Validate(typeof(StartupApplication));
             global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(UseCompatibleTextRendering);
-            global::AppServices.AppHelpers.Application.Run(e);
+            global::AppServices.AppHelpers.Application.Run(args);
         }
 
         [global::System.Diagnostics.DebuggerStepThrough()]
@@ -107,11 +107,11 @@ namespace AppServices {
                 return this.aboutForm;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetAboutForm(global::DORVIREL.AboutFrm e) {
-                if (ReferenceEquals(e, this.aboutForm)) {
+            public void SetAboutForm(global::DORVIREL.AboutFrm value) {
+                if (ReferenceEquals(value, this.aboutForm)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.aboutForm);
@@ -122,11 +122,11 @@ namespace AppServices {
                 return this.coolPrintPreview;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetCoolPrintPreview(global::DORVIREL.CoolPrintPreviewDialog e) {
-                if (ReferenceEquals(e, this.coolPrintPreview)) {
+            public void SetCoolPrintPreview(global::DORVIREL.CoolPrintPreviewDialog value) {
+                if (ReferenceEquals(value, this.coolPrintPreview)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.coolPrintPreview);
@@ -137,11 +137,11 @@ namespace AppServices {
                 return this.actEmailForm;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetActEmailForm(global::DORVIREL.frmActEmail e) {
-                if (ReferenceEquals(e, this.actEmailForm)) {
+            public void SetActEmailForm(global::DORVIREL.frmActEmail value) {
+                if (ReferenceEquals(value, this.actEmailForm)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.actEmailForm);
@@ -152,11 +152,11 @@ namespace AppServices {
                 return this.activateForm;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetActivateForm(global::DORVIREL.frmActivate e) {
-                if (ReferenceEquals(e, this.activateForm)) {
+            public void SetActivateForm(global::DORVIREL.frmActivate value) {
+                if (ReferenceEquals(value, this.activateForm)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.activateForm);
@@ -167,11 +167,11 @@ namespace AppServices {
                 return this.exitForm;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetExitForm(global::DORVIREL.frmExit e) {
-                if (ReferenceEquals(e, this.exitForm)) {
+            public void SetExitForm(global::DORVIREL.frmExit value) {
+                if (ReferenceEquals(value, this.exitForm)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.exitForm);
@@ -182,11 +182,11 @@ namespace AppServices {
                 return this.mainForm;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetMainForm(global::DORVIREL.frmMain e) {
-                if (ReferenceEquals(e, this.mainForm)) {
+            public void SetMainForm(global::DORVIREL.frmMain value) {
+                if (ReferenceEquals(value, this.mainForm)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.mainForm);
@@ -197,20 +197,20 @@ namespace AppServices {
                 return this.updatesForm;
             }
             [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-            public void SetUpdatesForm(global::DORVIREL.frmUpdates e) {
-                if (ReferenceEquals(e, this.updatesForm)) {
+            public void SetUpdatesForm(global::DORVIREL.frmUpdates value) {
+                if (ReferenceEquals(value, this.updatesForm)) {
                     return;
                 }
-                if (!(e is null)) {
+                if (!(value is null)) {
                     throw new global::System.ArgumentException("Property can only be set to Nothing");
                 }
                 this.DisposeInstance(ref this.updatesForm);
             }
 
             [global::System.Diagnostics.DebuggerHidden()]
-            private void DisposeInstance<T>(ref T e) where T : global::System.Windows.Forms.Form {
-                e.Dispose();
-                e = null;
+            private void DisposeInstance<T>(ref T instance) where T : global::System.Windows.Forms.Form {
+                instance.Dispose();
+                instance = null;
             }
 
             [global::System.Diagnostics.DebuggerHidden()]
@@ -218,7 +218,7 @@ namespace AppServices {
             public FormsCollection() {
             }
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-            public override bool Equals(object e) => base.Equals(e);
+            public override bool Equals(object obj) => base.Equals(obj);
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
             public override int GetHashCode() => base.GetHashCode();
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -244,7 +244,7 @@ namespace AppServices {
         internal sealed class WebServicesCollection {
             [global::System.Diagnostics.DebuggerHidden()]
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-            public override bool Equals(object e) => base.Equals(e);
+            public override bool Equals(object obj) => base.Equals(obj);
             [global::System.Diagnostics.DebuggerHidden()]
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
             public override int GetHashCode() => base.GetHashCode();
@@ -266,8 +266,8 @@ namespace AppServices {
             }
 
             [global::System.Diagnostics.DebuggerHidden()]
-            private void DisposeInstance<T>(ref T e) {
-                e = default;
+            private void DisposeInstance<T>(ref T instance) {
+                instance = default;
             }
             [global::System.Diagnostics.DebuggerHidden()]
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
