@@ -90,13 +90,13 @@ namespace DORVIREL
 				string keyColumn = Resources2.StringLookup.GetString2(32348);
 				object[] lookupArgs = new object[] { RuntimeHelpers.GetObjectValue(fileRow[keyColumn]) };
 				bool[] copyBack = new bool[] { true };
-				object objectValue = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(32334), lookupArgs, null, null, copyBack);
+				object fileKey = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(32334), lookupArgs, null, null, copyBack);
 				if (copyBack[0])
 				{
 					fileRow[keyColumn] = RuntimeHelpers.GetObjectValue(lookupArgs[0]);
 				}
 
-				if (!ExcludedValues.Contains(RuntimeHelpers.GetObjectValue(objectValue)))
+				if (!ExcludedValues.Contains(RuntimeHelpers.GetObjectValue(fileKey)))
 				{
 					dtrRow = SummaryTable.NewRow();
 
@@ -374,13 +374,13 @@ namespace DORVIREL
 				string keyColumn = Resources2.StringLookup.GetString2(34230);
 				object[] lookupArgs = new object[] { RuntimeHelpers.GetObjectValue(fileRow[keyColumn]) };
 				bool[] copyBack = new bool[] { true };
-				object objectValue = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(34216), lookupArgs, null, null, copyBack);
+				object fileKey = NewLateBinding.LateGet(null, typeof(Strings), Resources2.StringLookup.GetString2(34216), lookupArgs, null, null, copyBack);
 				if (copyBack[0])
 				{
 					fileRow[keyColumn] = RuntimeHelpers.GetObjectValue(lookupArgs[0]);
 				}
 
-				if (!ExcludedValues.Contains(RuntimeHelpers.GetObjectValue(objectValue)))
+				if (!ExcludedValues.Contains(RuntimeHelpers.GetObjectValue(fileKey)))
 				{
 					dtrRow = SummaryTable.NewRow();
 

@@ -227,13 +227,13 @@ public partial class frmMain : global::System.Windows.Forms.Form
             // count returns "".
             if (count >= 0)
             {
-                string zefe1 = "";
+                string indent = "";
                 int loopto = count;
                 for (int i = 0; i <= loopto; i++)
                 {
-                    zefe1 = zefe1 + Resources2.StringLookup.GetString2(35328);
+                    indent = indent + Resources2.StringLookup.GetString2(35328);
                 }
-                return Strings.Mid(zefe1, 1, Strings.Len(zefe1) - 1);
+                return Strings.Mid(indent, 1, Strings.Len(indent) - 1);
             }
             return "";
         }   
@@ -446,27 +446,27 @@ public partial class frmMain : global::System.Windows.Forms.Form
                 {
                     newmsg = str.Split(new[] { ' ' });
                     string currentLine = "";
-                    foreach (string stage1 in newmsg)
+                    foreach (string word in newmsg)
                     {
                         // Start counts the joining space, which only exists when the line already
                         // has text.
                         Start = currentLine.Length <= 0 ? 0 : 1;
                         // With width 5, "ab cd" fits exactly (2 + 1 + 2 = 5), so it is not
                         // flushed. The next word then starts a new line.
-                        if (currentLine.Length + stage1.Length + Start > width && !string.IsNullOrEmpty(currentLine))
+                        if (currentLine.Length + word.Length + Start > width && !string.IsNullOrEmpty(currentLine))
                         {
                             newText.Add(currentLine.PadRight(width));
                             currentLine = "";
                         }
-                        if (stage1.Length <= width)
+                        if (word.Length <= width)
                         {
                             if (string.IsNullOrEmpty(currentLine))
                             {
-                                currentLine = stage1;
+                                currentLine = word;
                             }
                             else
                             {
-                                currentLine = currentLine + Resources2.StringLookup.GetString2(35694) + stage1;
+                                currentLine = currentLine + Resources2.StringLookup.GetString2(35694) + word;
                             }
                         }
                         else
@@ -479,15 +479,15 @@ public partial class frmMain : global::System.Windows.Forms.Form
                             // A word wider than the line is cut into width-sized chunks, and only
                             // the last chunk is padded. For example, width 5 with "efghijk" gives
                             // "efghi" and "jk" plus 3 spaces.
-                            for (counter = 0; counter < stage1.Length; counter += width)
+                            for (counter = 0; counter < word.Length; counter += width)
                             {
-                                if (counter + width < stage1.Length)
+                                if (counter + width < word.Length)
                                 {
-                                    newText.Add(stage1.Substring(counter, width));
+                                    newText.Add(word.Substring(counter, width));
                                 }
                                 else
                                 {
-                                    newText.Add(stage1.Substring(counter).PadRight(width));
+                                    newText.Add(word.Substring(counter).PadRight(width));
                                 }
                             }
                         }
