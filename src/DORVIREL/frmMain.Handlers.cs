@@ -20,11 +20,10 @@ namespace DORVIREL
 	{
 		private void OnTitleDoubleClick(object sender, MouseEventArgs e)
 		{
-			Point location = e.Location;
 			checked
 			{
 				// Only presses in the top 35 pixels act as the title strip.
-				if (location.Y < 35)
+				if (e.Location.Y < 35)
 				{
 					ToggleMaximize(null, null);
 				}
@@ -35,11 +34,9 @@ namespace DORVIREL
 		{
 			checked
 			{
-				int width = Width;
 				// Dragging is refused while the form is as wide as the working area, so a form
 				// filling the screen width stays put.
-				Rectangle workingArea = AppServices.AppHelpers.Computer.Screen.WorkingArea;
-				if (width != workingArea.Width)
+				if (Width != AppServices.AppHelpers.Computer.Screen.WorkingArea.Width)
 				{
 					isDragging = true;
 					// The cursor offset from the form corner is stored so the form keeps the same
@@ -83,8 +80,7 @@ namespace DORVIREL
 			{
 				// Extra width is added to the current width; rerunning this grows the minimum size
 				// each time.
-				Size minimumSize = new Size(ts_locations.Width + 130, 32);
-				ts_locations.MinimumSize = minimumSize;
+				ts_locations.MinimumSize = new Size(ts_locations.Width + 130, 32);
 			}
 		}
 
@@ -311,8 +307,7 @@ namespace DORVIREL
 					txt_lpaths.AppendText(FolderDialog.SelectedPath);
 					return;
 				}
-				TextBox textBox = txt_lpaths;
-				textBox.AppendText(StringLookup.GetString2(27464) + FolderDialog.SelectedPath);
+				txt_lpaths.AppendText(StringLookup.GetString2(27464) + FolderDialog.SelectedPath);
 			}
 		}
 
@@ -324,27 +319,23 @@ namespace DORVIREL
 				{
 					// EM_LINEFROMCHAR with -1 yields the zero-based line holding the caret, so the
 					// line removed is the one the caret sits on, not a selected range.
-					int num = SendMessage(txt_lpaths.Handle.ToInt32(), EM_LINEFROMCHAR, -1, 0);
+					int caretLine = SendMessage(txt_lpaths.Handle.ToInt32(), EM_LINEFROMCHAR, -1, 0);
 					string[] lines = txt_lpaths.Lines;
 					ArrayList arrayList = new ArrayList();
 					// The box is cleared before the kept lines are written back, so the original
 					// lines must already be copied into the lines array above.
 					txt_lpaths.Clear();
-					int num2 = 0;
-					int num3 = lines.Length - 1;
-					for (int i = num2; i <= num3; i++)
+					for (int i = 0; i <= lines.Length - 1; i++)
 					{
-						if (i != num)
+						if (i != caretLine)
 						{
 							arrayList.Add(lines[i]);
 						}
 					}
 					// Sized from the kept count; if every line was removed the array is empty and
 					// the box ends up blank.
-					string[] lines2 = new string[arrayList.Count - 1 + 1];
-					int num4 = 0;
-					int num5 = arrayList.Count - 1;
-					for (int j = num4; j <= num5; j++)
+					string[] lines2 = new string[arrayList.Count];
+					for (int j = 0; j <= arrayList.Count - 1; j++)
 					{
 						lines2[j] = Conversions.ToString(arrayList[j]);
 					}
@@ -395,8 +386,7 @@ namespace DORVIREL
 					}
 					else
 					{
-						TextBox textBox = txt_lpaths;
-						textBox.AppendText(StringLookup.GetString2(27692) + text);
+						txt_lpaths.AppendText(StringLookup.GetString2(27692) + text);
 					}
 				}
 				catch (Exception ex)
