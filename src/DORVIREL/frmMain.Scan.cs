@@ -49,7 +49,7 @@ namespace DORVIREL
 					{
 						// Paths are joined with "|". A failed split leaves the empty array, so the
 						// worker runs with no folders.
-						array=Strings.Split(this.txt_lpaths.Text, "|", checked((int)(-1)), CompareMethod.Binary);
+						array=Strings.Split(this.txt_lpaths.Text, "|", -1, CompareMethod.Binary);
 					}
 					catch (Exception ex)
 					{
@@ -66,8 +66,7 @@ namespace DORVIREL
 						// swallow "C:\AB\", then the list is sorted so each parent sits right
 						// before its children.
 						ArrayList arrayList=new ArrayList();
-						string[] array2=array;
-						foreach (string left in array2)
+						foreach (string left in array)
 						{
 							string left2=left;
 							if (!left2.EndsWith("\\"))
@@ -101,10 +100,8 @@ namespace DORVIREL
 						}
 						// Takes the length of the trimmed list, so no slot is left empty for the
 						// worker.
-						array=new string[checked(arrayList.Count-1+1)];
-						int num2=0;
-						int num3=checked(arrayList.Count-1);
-						for (int i=num2; i<=num3; i=checked(i+1))
+						array=new string[arrayList.Count];
+						for (int i=0; i<=checked(arrayList.Count-1); i=checked(i+1))
 						{
 							if (Operators.CompareString(Strings.Trim(Conversions.ToString(arrayList[i])), "", false)!=0)
 							{
@@ -118,7 +115,7 @@ namespace DORVIREL
 					}
 					// Each ";" part is a file mask; ScanFolders hands them all to the scanner. For
 					// example, "*.txt;*.doc" scans both.
-					this.fileMasks=Strings.Split(this.cmb_fmask.Text, ";", checked((int)(-1)), CompareMethod.Binary);
+					this.fileMasks=Strings.Split(this.cmb_fmask.Text, ";", -1, CompareMethod.Binary);
 					this.dateType=checked((byte)this.DateTypeCombo.SelectedIndex);
 					this.filterFromDate=this.cmb_date1.Value;
 					this.filterToDate=this.cmb_date2.Value;
@@ -161,28 +158,26 @@ namespace DORVIREL
 					{
 						if (Operators.CompareString(this.txt_size1.Text, "", false)!=0)
 						{
-							this.minFileSize=Conversion.Val((object)(Conversion.Val(this.txt_size1.Text)*1024.0))*1024.0;
+							this.minFileSize=Conversion.Val(Conversion.Val(this.txt_size1.Text)*1024.0)*1024.0;
 						}
 						if (Operators.CompareString(this.txt_size2.Text, "", false)!=0)
 						{
-							this.maxFileSize=Conversion.Val((object)(Conversion.Val(this.txt_size2.Text)*1024.0))*1024.0;
+							this.maxFileSize=Conversion.Val(Conversion.Val(this.txt_size2.Text)*1024.0)*1024.0;
 						}
 					}
 					if (Operators.CompareString(this.cmb_fs.Text, "GB", false)==0)
 					{
 						if (Operators.CompareString(this.txt_size1.Text, "", false)!=0)
 						{
-							this.minFileSize=Conversion.Val((object)(Conversion.Val((object)(Conversion.Val(this.txt_size1.Text)*1024.0))*1024.0))*1024.0;
+							this.minFileSize=Conversion.Val(Conversion.Val(Conversion.Val(this.txt_size1.Text)*1024.0)*1024.0)*1024.0;
 						}
 						if (Operators.CompareString(this.txt_size2.Text, "", false)!=0)
 						{
-							this.maxFileSize=Conversion.Val((object)(Conversion.Val((object)(Conversion.Val(this.txt_size2.Text)*1024.0))*1024.0))*1024.0;
+							this.maxFileSize=Conversion.Val(Conversion.Val(Conversion.Val(this.txt_size2.Text)*1024.0)*1024.0)*1024.0;
 						}
 					}
 					string text=string.Empty;
-					int num4=0;
-					int num5=checked(this.lst_Exclude.Items.Count-1);
-					for (int j=num4; j<=num5; j=checked(j+1))
+					for (int j=0; j<=checked(this.lst_Exclude.Items.Count-1); j=checked(j+1))
 					{
 						if (Operators.CompareString(this.lst_Exclude.Items[j].SubItems[1].Text, "pathx", false)==0)
 						{
@@ -193,9 +188,7 @@ namespace DORVIREL
 					}
 					this.excludedFolders=text;
 					text=string.Empty;
-					int num6=0;
-					int num7=checked(this.lst_Exclude.Items.Count-1);
-					for (int j=num6; j<=num7; j=checked(j+1))
+					for (int j=0; j<=checked(this.lst_Exclude.Items.Count-1); j=checked(j+1))
 					{
 						if (Operators.CompareString(this.lst_Exclude.Items[j].SubItems[1].Text, "fileX", false)==0)
 						{
@@ -210,9 +203,7 @@ namespace DORVIREL
 						this.excludedFiles=text.Remove(text.LastIndexOf("|"));
 					}
 					this.ExcludedValues.Clear();
-					int num8=0;
-					int num9=checked(this.lst_Exclude.Items.Count-1);
-					for (int j=num8; j<=num9; j=checked(j+1))
+					for (int j=0; j<=checked(this.lst_Exclude.Items.Count-1); j=checked(j+1))
 					{
 						if (Operators.CompareString(this.lst_Exclude.Items[j].SubItems[1].Text, "noView", false)==0)
 						{
@@ -404,11 +395,10 @@ namespace DORVIREL
 						}
 						else
 						{
-							FileScanner scanner=this.Stats;
 							string path=Conversions.ToString(folder);
 							// Runs synchronously per folder. A failure is logged as error 403, and
 							// the loop goes on with the next folder.
-							scanner.Scan(ref path, ref this.includeSubfolders);
+							this.Stats.Scan(ref path, ref this.includeSubfolders);
 							folder=path;
 						}
 					}
@@ -575,7 +565,7 @@ namespace DORVIREL
 						break;
 					}
 					string text2=Conversions.ToString(this.FilesDb.Rows[(int)num]["FileName"]);
-					string text3=Conversions.ToString(this.FormatFileSize(RuntimeHelpers.GetObjectValue(this.FilesDb.Rows[(int)num]["Length"])));
+					string text3=this.FormatFileSize(RuntimeHelpers.GetObjectValue(this.FilesDb.Rows[(int)num]["Length"]));
 					string text4=Conversions.ToString(this.FilesDb.Rows[(int)num]["FilePath"]);
 					string text5;
 					if (Strings.Len(text4)>3)
