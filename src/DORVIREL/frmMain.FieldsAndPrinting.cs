@@ -61,7 +61,7 @@ namespace DORVIREL
                 {
                     formattedNumber = Strings.Format(Operators.DivideObject(Operators.DivideObject(Operators.DivideObject(size, 1024), 1024), 1024), "0") + " GB";
                 }
-                result = formattedNumber.ToString();
+                result = formattedNumber;
             }
             catch (Exception ex)
             {
@@ -117,9 +117,8 @@ namespace DORVIREL
                 while (tableIndex <= 255);
                 while (bytesRead > 0)
                 {
-                    int firstIndex = 0;
                     var lastIndex = bytesRead - 1;
-                    j = firstIndex;
+                    j = 0;
                     while (j <= lastIndex)
                     {
                         index = (byte)(crc & 0xFF ^ buffer[j]);
@@ -176,9 +175,8 @@ namespace DORVIREL
         private string ToHexString(byte[] bytes)
         {
             var sb = new StringBuilder(checked(bytes.Length * 2));
-            int i = 0;
             var loopTo = checked(bytes.Length - 1);
-            for (int index = i; index <= loopTo; index += 1)
+            for (int index = 0; index <= loopTo; index += 1)
             {
                 sb.Append(bytes[index].ToString("x2"));
             }
@@ -269,7 +267,7 @@ namespace DORVIREL
             int i;
             string text;
             bool isChecked;
-            int first, row;
+            int row;
             ListView lv;
             int lastSubItem;
             Color backColor;
@@ -289,9 +287,8 @@ namespace DORVIREL
                     return;
                 }
 
-                first = 0;
                 lastSubItem = lv.Items[row].SubItems.Count - 1;
-                for (i = first; i <= lastSubItem; i++)
+                for (i = 0; i <= lastSubItem; i++)
                 {
                     text = lv.Items[row - 1].SubItems[i].Text;
                     lv.Items[row - 1].SubItems[i].Text = lv.Items[row].SubItems[i].Text;
@@ -316,9 +313,8 @@ namespace DORVIREL
                     return;
                 }
 
-                first = 0;
                 lastSubItem = lv.Items[row].SubItems.Count - 1;
-                for (i = first; i <= lastSubItem; i++)
+                for (i = 0; i <= lastSubItem; i++)
                 {
                     text = lv.Items[row + 1].SubItems[i].Text;
                     lv.Items[row + 1].SubItems[i].Text = lv.Items[row].SubItems[i].Text;
@@ -547,7 +543,7 @@ namespace DORVIREL
                 {
                     if (frmpreview != null)
                     {
-                        ((IDisposable)frmpreview).Dispose();
+                        frmpreview.Dispose();
                     }
                 }
             }
@@ -561,9 +557,7 @@ namespace DORVIREL
             }
             else
             {
-                var setupdlg = PageSetupDialog1;
-                setupdlg.PageSettings = PrintDocument1.DefaultPageSettings;
-                setupdlg = null;
+                PageSetupDialog1.PageSettings = PrintDocument1.DefaultPageSettings;
                 try
                 {
                     if (PageSetupDialog1.ShowDialog() == DialogResult.OK)

@@ -54,8 +54,7 @@ namespace DORVIREL
                     }
                 }
 
-                int result = count - (CountDelimiters(prefix) - 1);
-                return result;
+                return count - (CountDelimiters(prefix) - 1);
             }
         }
 
@@ -79,8 +78,7 @@ namespace DORVIREL
                     }
                 }
 
-                int result = count;
-                return result;
+                return count;
             }
         }
 
@@ -94,15 +92,12 @@ namespace DORVIREL
             checked
             {
                 string result = "";
-                int first = 2;
-                int last = count;
-                for (index = first; index <= last; index++)
+                for (index = 2; index <= count; index++)
                 {
                     result += Resources2.StringLookup.GetString2(29454);
                 }
 
-                string text = result;
-                return text;
+                return result;
             }
         }
 
