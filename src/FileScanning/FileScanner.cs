@@ -15,8 +15,8 @@ namespace FileScanning
         public event FileFoundHandler FileFound;
 
         /// <summary>
-        /// Arguments are by ref so that handlers can change them. Changed values are written back
-        /// into the scan state.
+        /// Arguments are by ref so that handlers can change them. A changed folder, size or date is
+        /// written back into the scan state; a changed file name is not.
         /// </summary>
         public delegate void FileFoundHandler(ref string fileName, ref string folder, ref double size, ref System.DateTime date);
 
@@ -101,8 +101,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                string result = Conversions.ToString(dateFilterMode);
-                return result;
+                return Conversions.ToString(dateFilterMode);
             }
             [SpecialName]
             set
@@ -116,8 +115,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                DateTime result = minDate;
-                return result;
+                return minDate;
             }
             [SpecialName]
             set
@@ -131,8 +129,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                DateTime result = maxDate;
-                return result;
+                return maxDate;
             }
             [SpecialName]
             set
@@ -146,8 +143,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                int result = folderCount;
-                return result;
+                return folderCount;
             }
         }
 
@@ -156,8 +152,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                int result = fileCount;
-                return result;
+                return fileCount;
             }
         }
 
@@ -165,8 +160,7 @@ namespace FileScanning
         {
             get
             {
-                string result = includeExtensions;
-                return result;
+                return includeExtensions;
             }
             [SpecialName]
             set
@@ -179,8 +173,7 @@ namespace FileScanning
         {
             get
             {
-                string result = excludeExtensions;
-                return result;
+                return excludeExtensions;
             }
             [SpecialName]
             set
@@ -193,8 +186,7 @@ namespace FileScanning
         {
             get
             {
-                string result = excludeFolders;
-                return result;
+                return excludeFolders;
             }
             [SpecialName]
             set
@@ -208,8 +200,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                bool result = includeHidden;
-                return result;
+                return includeHidden;
             }
             [SpecialName]
             set
@@ -223,8 +214,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                bool result = ignoreSysFolders;
-                return result;
+                return ignoreSysFolders;
             }
             [SpecialName]
             set
@@ -238,8 +228,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                bool result = useDefaultExclusions;
-                return result;
+                return useDefaultExclusions;
             }
             [SpecialName]
             set
@@ -253,8 +242,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                double result = maxSize;
-                return result;
+                return maxSize;
             }
             [SpecialName]
             set
@@ -268,8 +256,7 @@ namespace FileScanning
             [SpecialName]
             get
             {
-                double result = minSize;
-                return result;
+                return minSize;
             }
             [SpecialName]
             set
@@ -312,16 +299,15 @@ namespace FileScanning
                 // Entries are lowercased but not trimmed, so spaces around the separator stay part
                 // of each folder path.
                 string[] folders = Strings.Split(Strings.LCase(excludeFolders), Resources2.StringLookup.GetString2(38798));
-                string[] obj = folders;
                 int num = 0;
                 while (true)
                 {
-                    if (num >= obj.Length)
+                    if (num >= folders.Length)
                     {
                         break;
                     }
 
-                    string folder = obj[num];
+                    string folder = folders[num];
                     excludedFolderList.Add(folder);
                     num = checked(num + 1);
                 }
@@ -347,16 +333,15 @@ namespace FileScanning
                     }
 
                     string[] extensions = Strings.Split(Strings.LCase(excludeExtensions), Resources2.StringLookup.GetString2(38854));
-                    string[] obj2 = extensions;
                     int num2 = 0;
                     while (true)
                     {
-                        if (num2 >= obj2.Length)
+                        if (num2 >= extensions.Length)
                         {
                             break;
                         }
 
-                        string extension = obj2[num2];
+                        string extension = extensions[num2];
                         // Drops the first two characters of each entry, e.g. "*.txt" becomes
                         // "txt". An entry shorter than two characters becomes empty.
                         extension = Strings.Mid(extension, 3);
@@ -382,16 +367,15 @@ namespace FileScanning
             {
                 string[] extensions = Strings.Split(Strings.LCase(includeExtensions), Resources2.StringLookup.GetString2(38880));
                 includedExtensionList = new ArrayList();
-                string[] obj3 = extensions;
                 int num3 = 0;
                 while (true)
                 {
-                    if (num3 >= obj3.Length)
+                    if (num3 >= extensions.Length)
                     {
                         break;
                     }
 
-                    string extension = obj3[num3];
+                    string extension = extensions[num3];
                     // Same two-character trim as for exclusions.
                     extension = Strings.Mid(extension, 3);
                     includedExtensionList.Add(extension);
@@ -553,7 +537,7 @@ namespace FileScanning
                         // A zero result ends this folder. Cancellation ends it at the next iteration,
                         // and both ways, like an exception from a handler, reach FindClose.
                         int nextResult = FindNextFile(searchHandle, ref findData);
-                        if (nextResult == 0)
+                        if (nextResult == RESULT_FAILED)
                         {
                             break;
                         }
@@ -654,8 +638,7 @@ namespace FileScanning
 
         private int GetFindDataAddress()
         {
-            int result = GetAddress(findData);
-            return result;
+            return GetAddress(findData);
         }
 
         private static long MakeLong(uint high, uint low)
@@ -702,8 +685,8 @@ namespace FileScanning
 
             public int Reserved1;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 260)]
-            [VBFixedString(260)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
+            [VBFixedString(MAX_PATH)]
             public char[] FileName;
 
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
