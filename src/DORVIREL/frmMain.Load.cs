@@ -21,7 +21,7 @@ namespace DORVIREL
 				string[] str1 = null;
 				int FieldsIncrement1 = 0;
 				int FieldsIncrement2 = 0;
-				string str3 = null;
+				string fieldName = null;
 				string[] str2 = null;
 				string[] args = null;
 				string settingName = null;
@@ -132,9 +132,9 @@ namespace DORVIREL
 					strOptio = registrationInfo.ReadSetting(ref Metadata.TagHelpers.Tag, Resources2.StringLookup.GetString2(24994), ref settingName, ref defaultValue);
 					str = Strings.Split(strOptio, Resources2.StringLookup.GetString2(25036), -1, CompareMethod.Binary);
 					
-					foreach (string strOpts_1 in str) {
-						if (Operators.CompareString(strOpts_1, "", false) != 0) {
-							str1 = Strings.Split(strOpts_1, Resources2.StringLookup.GetString2(25042), -1, CompareMethod.Binary);
+					foreach (string excludeEntry in str) {
+						if (Operators.CompareString(excludeEntry, "", false) != 0) {
+							str1 = Strings.Split(excludeEntry, Resources2.StringLookup.GetString2(25042), -1, CompareMethod.Binary);
 							
 							itm = lst_Exclude.Items.Add(str1[0]);
 							itm.SubItems.Add(str1[1]);
@@ -186,7 +186,7 @@ namespace DORVIREL
 				str2 = new string[16];
 				
 				try {
-					cbmCase.SelectedIndex = (int) caseMode;
+					cbmCase.SelectedIndex = caseMode;
 					
 					str2[0] = Resources2.StringLookup.GetString2(25580);
 					str2[1] = Resources2.StringLookup.GetString2(25618);
@@ -217,14 +217,14 @@ namespace DORVIREL
 						
 						itm.Checked = Conversions.ToBoolean(str[2]);
 						
-						str3 = str[0];
-						if ((Operators.CompareString(str3, Resources2.StringLookup.GetString2(26156), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26170), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26180), false) == 0))
+						fieldName = str[0];
+						if ((Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26156), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26170), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26180), false) == 0))
 						{
 							{
 								itm.BackColor = Color.LightCyan;
 							}
 						}
-						else if ((Operators.CompareString(str3, Resources2.StringLookup.GetString2(26192), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26206), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26222), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26236), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26248), false) == 0) || (Operators.CompareString(str3, Resources2.StringLookup.GetString2(26266), false) == 0))
+						else if ((Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26192), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26206), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26222), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26236), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26248), false) == 0) || (Operators.CompareString(fieldName, Resources2.StringLookup.GetString2(26266), false) == 0))
 						{
 							{
 								itm.BackColor = Color.LavenderBlush;

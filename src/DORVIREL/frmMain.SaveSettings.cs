@@ -116,7 +116,7 @@ namespace DORVIREL
 			registrationInfo.WriteEntry(ref Metadata.TagHelpers.Tag, Resources2.StringLookup.GetString2(23290), ref key, ref value);
 			chkFullSum.Checked = Conversions.ToBoolean(value);
 
-			value = Conversions.ToString((int)caseMode);
+			value = Conversions.ToString(caseMode);
 			key = Resources2.StringLookup.GetString2(23372);
 			registrationInfo.WriteEntry(ref Metadata.TagHelpers.Tag, Resources2.StringLookup.GetString2(23340), ref key, ref value);
 			caseMode = Conversions.ToShort(value);
