@@ -331,7 +331,6 @@ public partial class frmMain : global::System.Windows.Forms.Form
             }
 
             const int defaultSize = 64;
-            var result = new StringBuilder();
             // Name and domain buffers hold 64 characters. A lookup that needs more fails, and null
             // is returned.
             int nameSize = defaultSize;
@@ -349,8 +348,7 @@ public partial class frmMain : global::System.Windows.Forms.Form
             }
 
             // Only the account name is returned. The domain part is discarded.
-            result.Append(name);
-            return result.ToString();
+            return name.ToString();
         }
 
         private object PadOrTrim(string text, int ActualLength)
